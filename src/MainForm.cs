@@ -1,0 +1,672 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Resources;
+using System.Runtime.Versioning;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+namespace MelteTia
+{
+	public partial class MainForm : Form
+	{
+		private void Button1_MouseDown(object sender, EventArgs e)
+		{
+            ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_easy.Image = (Image)rm.GetObject("Easy_p");
+		}
+
+        private void Button1_MouseUp(object sender, EventArgs e)
+        {
+            ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_easy.Image = (Image)rm.GetObject("Easy_h");
+            ExcelRename(1);
+        }
+
+		private void Button1_MouseLeave(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_easy.Image = (Image)rm.GetObject("Easy_n");
+		}
+
+		private void Button1_MouseEnter(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_easy.Image = (Image)rm.GetObject("Easy_h");
+		}
+
+		private void Button2_MouseDown(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_standard.Image = (Image)rm.GetObject("Standard_p");
+		}
+
+		private void Button2_MouseUp(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_standard.Image = (Image)rm.GetObject("Standard_h");
+			ExcelRename(2);
+		}
+
+		private void Button2_MouseLeave(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_standard.Image = (Image)rm.GetObject("Standard_n");
+		}
+
+		private void Button2_MouseEnter(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_standard.Image = (Image)rm.GetObject("Standard_h");
+		}
+
+		private void Button3_MouseDown(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_hard.Image = (Image)rm.GetObject("Hard_p");
+		}
+
+		private void Button3_MouseUp(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_hard.Image = (Image)rm.GetObject("Hard_h");
+			ExcelRename(3);
+		}
+
+		private void Button3_MouseLeave(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_hard.Image = (Image)rm.GetObject("Hard_n");
+		}
+
+		private void Button3_MouseEnter(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_hard.Image = (Image)rm.GetObject("Hard_h");
+		}
+
+		private void Button4_MouseDown(object sender, EventArgs e)//MODCONFIG
+		{
+			if (B1 == true)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_modconfig.Image = (Image)rm.GetObject("ModConfig_h");
+				B1 = false;
+				B2 = false;
+				B3 = false;
+				panel_graphics.Visible = false;
+				panel_launcherconf.Visible = false;
+				panel_modkonfig.Visible = false;
+				if (showtextpanel == true)
+				{
+					readmepanel.Visible = true;
+				}
+			}
+			else
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_modconfig.Image = (Image)rm.GetObject("ModConfig_p");
+				button_graphics.Image = (Image)rm.GetObject("Graphics_n");
+				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_n");
+				B1 = true;
+				B2 = false;
+				B3 = false;
+				panel_graphics.Visible = false;
+				panel_launcherconf.Visible = false;
+				panel_modkonfig.Visible = true;
+				readmepanel.Visible = false;
+			}
+
+		}
+
+		private void Button4_MouseLeave(object sender, EventArgs e)
+		{
+			if (B1 != true)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_modconfig.Image = (Image)rm.GetObject("ModConfig_n");
+			}
+		}
+
+		private void Button4_MouseEnter(object sender, EventArgs e)
+		{
+			if (B1 != true)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_modconfig.Image = (Image)rm.GetObject("ModConfig_h");
+			}
+		}
+
+		private void Button5_MouseDown(object sender, EventArgs e)//GRAPHICS
+		{
+			if (B2 == true)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_graphics.Image = (Image)rm.GetObject("Graphics_h");
+				B1 = false;
+				B2 = false;
+				B3 = false;
+				panel_graphics.Visible = false;
+				panel_launcherconf.Visible = false;
+				panel_modkonfig.Visible = false;
+				if (showtextpanel == true)
+				{
+					readmepanel.Visible = true;
+				}
+			}
+			else
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_graphics.Image = (Image)rm.GetObject("Graphics_p");
+				button_modconfig.Image = (Image)rm.GetObject("ModConfig_n");
+				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_n");
+				B1 = false;
+				B2 = true;
+				B3 = false;
+				panel_graphics.Visible = true;
+				panel_launcherconf.Visible = false;
+				panel_modkonfig.Visible = false;
+				readmepanel.Visible = false;
+			}
+		}
+
+		private void Button5_MouseLeave(object sender, EventArgs e)
+		{
+			if (B2 != true)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_graphics.Image = (Image)rm.GetObject("Graphics_n");
+			}
+		}
+
+		private void Button5_MouseEnter(object sender, EventArgs e)
+		{
+			if (B2 != true)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_graphics.Image = (Image)rm.GetObject("Graphics_h");
+			}
+		}
+
+		private void Button6_MouseDown(object sender, EventArgs e)//LAUNCHERCONFIG
+		{
+			if (B3 == true)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_h");
+				B1 = false;
+				B2 = false;
+				B3 = false;
+				panel_graphics.Visible = false;
+				panel_launcherconf.Visible = false;
+				panel_modkonfig.Visible = false;
+				if (showtextpanel == true)
+				{
+					readmepanel.Visible = true;
+				}
+			}
+			else
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_p");
+				button_modconfig.Image = (Image)rm.GetObject("ModConfig_n");
+				button_graphics.Image = (Image)rm.GetObject("Graphics_n");
+				B1 = false;
+				B2 = false;
+				B3 = true;
+				panel_graphics.Visible = false;
+				panel_launcherconf.Visible = true;
+				panel_modkonfig.Visible = false;
+				readmepanel.Visible = false;
+			}
+		}
+
+		private void Button6_MouseLeave(object sender, EventArgs e)
+		{
+			if (B3 != true)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_n");
+			}
+		}
+
+		private void Button6_MouseEnter(object sender, EventArgs e)
+		{
+			if (B3 != true)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_h");
+			}
+		}
+
+		private void Button7_MouseDown(object sender, EventArgs e) //EXIT BUTTON
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_exit.Image = (Image)rm.GetObject("EXIT_p");
+		}
+
+		private void Button7_MouseUp(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_exit.Image = (Image)rm.GetObject("EXIT_h");
+			Exit();
+
+		}
+
+		private void Button7_MouseLeave(object sender, EventArgs e)//EXIT BUTTON
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_exit.Image = (Image)rm.GetObject("EXIT_n");
+		}
+
+		private void Button7_MouseEnter(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_exit.Image = (Image)rm.GetObject("EXIT_h");
+		}
+
+		private void button_bugreport_close_MouseDown(object sender, EventArgs e)//EXIT BUGREPORT BUTTON
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_close.Image = (Image)rm.GetObject("btn_cansel_D");
+		}
+
+		private void button_bugreport_close_MouseUp(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_close.Image = (Image)rm.GetObject("btn_cansel_H");
+			WindowBugReport.Visible = false;
+		}
+
+		private void button_bugreport_close_MouseLeave(object sender, EventArgs e)//EXIT BUGREPORT BUTTON
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_close.Image = (Image)rm.GetObject("btn_cansel_N");
+		}
+
+		private void button_bugreport_close_MouseEnter(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_close.Image = (Image)rm.GetObject("btn_cansel_H");
+		}
+
+		private void button_bugreport_send_MouseDown(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_send.Image = (Image)rm.GetObject("btn_send_D");
+		}
+
+		private void button_bugreport_send_MouseUp(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_send.Image = (Image)rm.GetObject("btn_send_H");
+		}
+
+		private void button_bugreport_send_MouseLeave(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_send.Image = (Image)rm.GetObject("btn_send_N");
+		}
+
+		private void button_bugreport_send_MouseEnter(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_send.Image = (Image)rm.GetObject("btn_send_H");
+		}
+
+		private void btnActiveContests_MouseDown(object sender, EventArgs e)//btnActiveContests
+        {
+            ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContests.Image = (Image)rm.GetObject("btnActiveContests_p");
+
+            OpenActiveContests();
+        }
+
+        private void btnActiveContests_MouseUp(object sender, EventArgs e)
+        {
+            ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContests.Image = (Image)rm.GetObject("btnActiveContests_a");
+        }
+
+        private void btnActiveContests_MouseLeave(object sender, EventArgs e)//btnActiveContests
+        {
+            ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContests.Image = (Image)rm.GetObject("btnActiveContests_n");
+        }
+
+        private void btnActiveContests_MouseEnter(object sender, EventArgs e)
+        {
+            ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContests.Image = (Image)rm.GetObject("btnActiveContests_a");
+        }
+
+        private void btnActiveContestsClose_MouseDown(object sender, EventArgs e)
+        {
+            ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContestsClose.Image = (Image)rm.GetObject("btn_cansel_D");
+
+            CloseActiveContests();
+        }
+
+        private void btnActiveContestsClose_MouseUp(object sender, EventArgs e)
+        {
+            ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContestsClose.Image = (Image)rm.GetObject("btn_cansel_H");
+            WindowBugReport.Visible = false;
+        }
+
+        private void btnActiveContestsClose_MouseLeave(object sender, EventArgs e)
+        {
+            ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContestsClose.Image = (Image)rm.GetObject("btn_cansel_N");
+        }
+
+        private void btnActiveContestsClose_MouseEnter(object sender, EventArgs e)
+        {
+            ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContestsClose.Image = (Image)rm.GetObject("btn_cansel_H");
+        }
+
+		private void button_knowledge_MouseDown(object sender, EventArgs e)//knowledge
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_knowledge.Image = (Image)rm.GetObject("KnowledgeBase_p");
+			OpenKnowledgeBase();
+		}
+
+		private void button_knowledge_MouseUp(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_knowledge.Image = (Image)rm.GetObject("KnowledgeBase_h");
+		}
+
+		private void button_knowledge_MouseLeave(object sender, EventArgs e)//knowledge
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_knowledge.Image = (Image)rm.GetObject("KnowledgeBase_n");
+		}
+
+		private void button_knowledge_MouseEnter(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_knowledge.Image = (Image)rm.GetObject("KnowledgeBase_h");
+		}
+
+		private void Button9_MouseDown(object sender, EventArgs e)//Change main path
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_changepath.Image = (Image)rm.GetObject("Change_Path_p");
+			ShowFolderDialog();
+		}
+
+		private void Button9_MouseUp(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_changepath.Image = (Image)rm.GetObject("Change_Path_h");
+		}
+
+		private void Button9_MouseLeave(object sender, EventArgs e)//Change main path
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_changepath.Image = (Image)rm.GetObject("Change_Path_n");
+		}
+
+		private void Button9_MouseEnter(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_changepath.Image = (Image)rm.GetObject("Change_Path_h");
+		}
+
+		private void Button10_MouseDown(object sender, EventArgs e)//Change backup folder
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_backubfolder.Image = (Image)rm.GetObject("Buckup_Folder_p");
+		}
+
+		private void Button10_MouseUp(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_backubfolder.Image = (Image)rm.GetObject("Buckup_Folder_h");
+			ShowFolderBacupDialog();
+		}
+
+		private void Button10_MouseLeave(object sender, EventArgs e)//Change backup folder
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_backubfolder.Image = (Image)rm.GetObject("Buckup_Folder_n");
+		}
+
+		private void Button10_MouseEnter(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_backubfolder.Image = (Image)rm.GetObject("Buckup_Folder_h");
+		}
+
+		private void ButtonGamble_MouseDown(object sender, EventArgs e)
+		{
+			if (gamble == true)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_gamble.Image = (Image)rm.GetObject("Gamble_Filter_h");
+				gamble = false;
+				plugy = false;
+				panel_plugycontent.Visible = false;
+				panel_gamblecontent.Visible = false;
+			}
+			else
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_gamble.Image = (Image)rm.GetObject("Gamble_Filter_p");
+				button_plugyset.Image = (Image)rm.GetObject("Pugy_Settings_n");
+				button_savefiles.Image = (Image)rm.GetObject("SaveFilesPath_n");
+				gamble = true;
+				plugy = false;
+				panel_plugycontent.Visible = false;
+				panel_gamblecontent.Visible = true;
+				TreeViewCheck();
+			}
+		}
+
+		private void ButtonGamble_MouseLeave(object sender, EventArgs e)
+		{
+			if (gamble == false)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_gamble.Image = (Image)rm.GetObject("Gamble_Filter_n");
+			}
+		}
+
+		private void ButtonGamble_MouseEnter(object sender, EventArgs e)
+		{
+			if (gamble == false)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_gamble.Image = (Image)rm.GetObject("Gamble_Filter_h");
+			}
+		}
+
+		private void ButtonPlugy_MouseDown(object sender, EventArgs e)
+		{
+			if (plugy == true)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_plugyset.Image = (Image)rm.GetObject("Pugy_Settings_h");
+				gamble = false;
+				plugy = false;
+				panel_plugycontent.Visible = false;
+				panel_gamblecontent.Visible = false;
+			}
+			else
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_plugyset.Image = (Image)rm.GetObject("Pugy_Settings_p");
+				button_gamble.Image = (Image)rm.GetObject("Gamble_Filter_n");
+				button_savefiles.Image = (Image)rm.GetObject("SaveFilesPath_n");
+				gamble = false;
+				plugy = true;
+				panel_plugycontent.Visible = true;
+				panel_gamblecontent.Visible = false;
+			}
+		}
+
+		private void ButtonPlugy_MouseLeave(object sender, EventArgs e)
+		{
+			if (plugy == false)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_plugyset.Image = (Image)rm.GetObject("Pugy_Settings_n");
+			}
+		}
+
+		private void ButtonPlugy_MouseEnter(object sender, EventArgs e)
+		{
+			if (plugy == false)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_plugyset.Image = (Image)rm.GetObject("Pugy_Settings_h");
+			}
+		}
+
+		private void ButtonFilesPath_MouseDown(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_savefiles.Image = (Image)rm.GetObject("SaveFilesPath_p");
+		}
+
+		private void ButtonFilesPath_MouseUp(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_savefiles.Image = (Image)rm.GetObject("SaveFilesPath_h");
+			ShowFolderSavePathDialog();
+		}
+
+		private void ButtonFilesPath_MouseLeave(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_savefiles.Image = (Image)rm.GetObject("SaveFilesPath_n");
+		}
+
+		private void ButtonFilesPath_MouseEnter(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_savefiles.Image = (Image)rm.GetObject("SaveFilesPath_h");
+		}
+
+		private void LoadPlugyDefaults_MouseDown(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			LoadPlugyDefaults_button.Image = (Image)rm.GetObject("LoadPlugyDefaults_p");
+		}
+
+		private void LoadPlugyDefaults_MouseUp(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			LoadPlugyDefaults_button.Image = (Image)rm.GetObject("LoadPlugyDefaults_h");
+			PlugY.PlugyLoadDef();
+		}
+
+		private void LoadPlugyDefaults_MouseLeave(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			LoadPlugyDefaults_button.Image = (Image)rm.GetObject("LoadPlugyDefaults_n");
+		}
+
+		private void LoadPlugyDefaults_MouseEnter(object sender, EventArgs e)
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			LoadPlugyDefaults_button.Image = (Image)rm.GetObject("LoadPlugyDefaults_h");
+		}
+
+		private void Button_BugReport(object sender, EventArgs e)
+		{
+			WindowBugReport.Visible = true;
+		}
+
+		private void plugylistscroll_Scroll(object sender, ScrollEventArgs e)
+		{
+		}
+
+		private void ActiveMultiPageStashTextChanged(object sender, EventArgs e)
+		{
+		}
+		private void button_extgamblefilter_MouseDown(object sender, EventArgs e)//EXTGAMBLE
+		{
+			if (extgamble == true)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_extgamblefilter.Image = (Image)rm.GetObject("Extgamblefilter_h");
+				extgamble = false;
+				panelextggamble.Visible = false;
+				panelenabeggamble.Visible = true;
+				TreeViewCheck();
+			}
+			else
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_extgamblefilter.Image = (Image)rm.GetObject("Extgamblefilter_p");
+				extgamble = true;
+				panelextggamble.Visible = true;
+				panelenabeggamble.Visible = false;
+				for (int i = 0; i < treeView1.Nodes.Count; i++)
+				{
+					if (treeView1.Nodes[i].Parent == null && treeView1.Nodes[i].Name != "tree_gemcontainer")
+					{
+						HideCheckBox(treeView1, treeView1.Nodes[i]);
+					}
+					HideCheckBox(treeView1, treeView1.Nodes[0]);
+				}
+			}
+		}
+
+		private void button_extgamblefilter_MouseLeave(object sender, EventArgs e)//EXTGAMBLE
+		{
+			if (extgamble == false)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_extgamblefilter.Image = (Image)rm.GetObject("Extgamblefilter_n");
+			}
+		}
+
+		private void button_extgamblefilter_MouseEnter(object sender, EventArgs e)
+		{
+			if (extgamble == false)
+			{
+				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_extgamblefilter.Image = (Image)rm.GetObject("Extgamblefilter_h");
+			}
+		}
+
+		private void Check_fullscreenCheckedChanged(object sender, EventArgs e)
+		{
+			if (check_fullscreen.Checked)
+			{
+				Fullscreenchange(true);
+			}
+			else
+			{
+				Fullscreenchange(false);
+			}
+		}
+
+		private void Check_soundCheckedChanged(object sender, EventArgs e)
+		{
+			if (check_sound.Checked)
+			{
+				Soundchange(true);
+			}
+			else
+			{
+				Soundchange(false);
+			}
+		}
+
+		private void Form1_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == System.Windows.Forms.MouseButtons.Left)
+            {
+                ReleaseCapture();
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, 0x2, 0);
+            }
+        }
+	}
+}

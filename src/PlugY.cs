@@ -1,0 +1,106 @@
+using System.IO;
+using System.Windows.Forms;
+using MelteTia.Properties;
+
+namespace MelteTia
+{
+    public class PlugY
+    {
+        public static MainForm MainForm;
+
+        public static void PlugyLoadDef()
+        {
+            File.WriteAllText(MainForm.path + "/PlugY.ini", Resources.PlugY);
+            PlugyLoad();
+        }
+
+        public static void PlugyCangeSavePath(string _path)
+        {
+            string myConfPath = MainForm.path + "/PlugY.ini";
+            string[] lines = File.ReadAllLines(myConfPath);
+
+            using (StreamWriter writer = new StreamWriter(myConfPath))
+            {
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    string str = MainForm.StringTransform(lines[i]);
+                    if (str == "SavePath")
+                    {
+                        writer.WriteLine(str + "=" + _path);
+                    }
+                    else
+                    {
+                        writer.WriteLine(lines[i]);
+                    }
+                }
+                writer.Close();
+            }
+        }
+
+        public static void PlugyLoad()
+        {
+            using (StreamReader sr = new StreamReader(MainForm.path + "/PlugY.ini"))
+            {
+                string currentLine;
+                int k = 0;
+                while ((currentLine = sr.ReadLine()) != null)
+                {
+                    string s1 = MainForm.StringTransform(currentLine);
+                    string s2 = MainForm.StringTransTo(currentLine);
+
+                    if (s1 == "SavePath")
+                    {
+                        MainForm.savepath = s2;
+                    }
+
+                    TextBox tb = PlugYTextBoxesContain(s1);
+                    if (tb != null)
+                    {
+                        tb.Text = s2;
+                    }
+                    k++;
+                }
+                sr.Close();
+            }
+            MainForm.CheckPlugYFields();
+        }
+
+        public static void PlugySave()
+        {
+            string myConfPath = MainForm.path + "/PlugY.ini";
+            string[] lines = File.ReadAllLines(myConfPath);
+
+            using (StreamWriter writer = new StreamWriter(myConfPath))
+            {
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    string str = MainForm.StringTransform(lines[i]);
+                    TextBox tb = PlugYTextBoxesContain(str);
+                    if (tb != null)
+                    {
+                        writer.WriteLine(str + "=" + tb.Text);
+                    }
+                    else
+                    {
+                        writer.WriteLine(lines[i]);
+                    }
+                }
+                writer.Close();
+            }
+        }
+
+        private static TextBox PlugYTextBoxesContain(string str)
+        {
+            TextBox tb = null;
+            for (int i = 0; i < MainForm.PlugYTextkBoxes.Count; i++)
+            {
+                if (str == MainForm.PlugYTextkBoxes[i].Name)
+                {
+                    tb = MainForm.PlugYTextkBoxes[i];
+                    break;
+                }
+            }
+            return tb;
+        }
+    }
+}
