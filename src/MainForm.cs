@@ -1,15 +1,263 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Resources;
+using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using MelteTia.Properties;
 
 namespace MelteTia
 {
 	public partial class MainForm : Form
 	{
+		public string path;
+		public string gamepath = "", gamefile = "";
+		public string backpath = "";
+		public string savepath = "";
+		public List<TextBox> PlugYTextkBoxes;
+
+		bool B1, B2, B3;//mod config, graphics, launcher settings panel open
+		bool gamble, plugy, extgamble;
+		bool showtextpanel = false;
+
+		public const int WM_NCLBUTTONDOWN = 0xA1;
+		private const int TVIF_STATE = 0x8;
+		private const int TVIS_STATEIMAGEMASK = 0xF000;
+		private const int TVM_SETITEM = 0x1100 + 63;
+
+		[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+		private struct TVITEM
+		{
+			public int mask;
+			public IntPtr hItem;
+			public int state;
+			public int stateMask;
+			public string lpszText;
+			public int cchTextMax;
+			public int iImage;
+			public int iSelectedImage;
+			public int cChildren;
+			public IntPtr lParam;
+		}
+
+		[DllImport("user32.dll")]
+		public static extern bool ReleaseCapture();
+
+		[DllImport("user32.dll")]
+		public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
+
+		[DllImport("user32.dll", CharSet = CharSet.Auto)]
+		private static extern IntPtr SendMessage(IntPtr hWnd, int Msg, IntPtr wParam, ref TVITEM lParam);
+
+		public MainForm()
+		{
+			InitializeComponent();
+
+			Game.MainForm = this;
+			PlugY.MainForm = this;
+			Gamble.MainForm = this;
+
+			path = Application.StartupPath;
+			PlugYTextkBoxes = new List<TextBox> { ActiveMultiPageStash, ActiveSharedStash, ActiveStatsUnassignment, ActiveShowItemLevel, ActiveLadderRunewords, ActiveWorldEvent };
+		}
+
+		private void MainForm_Load(object sender, EventArgs e)
+		{
+			if (!File.Exists(path + "/LauncherConfig.ini")) File.WriteAllText(path + "/LauncherConfig.ini", Resources.LauncherConfig);
+			if (!File.Exists(path + "/PlugY.ini")) File.WriteAllText(path + "/PlugY.ini", Resources.PlugY);
+			if (!File.Exists(path + "/gamble.xml")) File.WriteAllText(path + "/gamble.xml", Resources.gamble);
+
+			string fullscreen = "", sound = "";
+			foreach (string line in File.ReadAllLines(path + "/LauncherConfig.ini"))
+			{
+				string str = StringTransform(line);
+				if (str == "gamefile") gamefile = StringTransTo(line);
+				if (str == "gamepath") gamepath = StringTransTo(line);
+				if (str == "backpath") backpath = StringTransTo(line);
+				if (str == "fullscreen") fullscreen = StringTransTo(line);
+				if (str == "sound") sound = StringTransTo(line);
+			}
+
+			if (backpath == "")
+			{
+				backpath = Path.Combine(path, "Backup");
+				Directory.CreateDirectory(backpath);
+			}
+
+			check_fullscreen.Checked = fullscreen == "1";
+			check_sound.Checked = sound == "1";
+
+			if (File.Exists(gamefile))
+			{
+				Game.LauncherStart();
+			}
+			else
+			{
+				Game.Init();
+			}
+		}
+
+		public void SaveLauncherConfig(string name, string value)
+		{
+			string myConfPath = path + "/LauncherConfig.ini";
+			string[] lines = File.ReadAllLines(myConfPath);
+
+			using (StreamWriter writer = new StreamWriter(myConfPath))
+			{
+				for (int i = 0; i < lines.Length; i++)
+				{
+					if (StringTransform(lines[i]) == name)
+					{
+						writer.WriteLine(name + "=" + value);
+					}
+					else
+					{
+						writer.WriteLine(lines[i]);
+					}
+				}
+				writer.Close();
+			}
+		}
+
+		//key of an ini line
+		public string StringTransform(string line)
+		{
+			int index = line.IndexOf('=');
+			return index == -1 ? line : line.Substring(0, index).Trim();
+		}
+
+		//value of an ini line
+		public string StringTransTo(string line)
+		{
+			int index = line.IndexOf('=');
+			return index == -1 ? "" : line.Substring(index + 1).Trim();
+		}
+
+		public void CheckPlugYFields()
+		{
+			foreach (TextBox tb in PlugYTextkBoxes)
+			{
+				tb.Enabled = tb.Text != "";
+			}
+		}
+
+		//the chosen folder, null when the dialog is cancelled
+		private string PickFolder(string start)
+		{
+			using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+			{
+				dialog.SelectedPath = start != "" ? start : path;
+				return dialog.ShowDialog() == DialogResult.OK ? dialog.SelectedPath : null;
+			}
+		}
+
+		public void ShowFolderDialog()
+		{
+			string folder = PickFolder(gamepath);
+			if (folder == null) return;
+
+			string file = Path.Combine(folder, "gameZENVAVO.exe");
+			if (File.Exists(file))
+			{
+				gamefile = file;
+				gamepath = folder;
+				SaveLauncherConfig("gamefile", gamefile);
+				SaveLauncherConfig("gamepath", gamepath);
+				Game.LauncherStart();
+			}
+			else
+			{
+				MessageBox.Show("gameZENVAVO.exe is not in " + folder, "MelteTia");
+			}
+		}
+
+		private void ShowFolderBacupDialog()
+		{
+			string folder = PickFolder(backpath);
+			if (folder != null)
+			{
+				backpath = folder;
+				SaveLauncherConfig("backpath", backpath);
+			}
+		}
+
+		private void ShowFolderSavePathDialog()
+		{
+			string folder = PickFolder(savepath);
+			if (folder != null)
+			{
+				PlugY.PlugyCangeSavePath(folder);
+				savepath = folder;
+			}
+		}
+
+		private void ExcelRename(int value)
+		{
+			Game.StartGame(value);
+		}
+
+		private void Exit()
+		{
+			Game.LauncherExit();
+			Close();
+		}
+
+		private void OpenActiveContests()
+		{
+			WindowActiveContests.Visible = true;
+		}
+
+		private void CloseActiveContests()
+		{
+			WindowActiveContests.Visible = false;
+		}
+
+		private void OpenKnowledgeBase()
+		{
+			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_modconfig.Image = (Image)rm.GetObject("ModConfig_n");
+			button_graphics.Image = (Image)rm.GetObject("Graphics_n");
+			button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_n");
+			B1 = false;
+			B2 = false;
+			B3 = false;
+			panel_graphics.Visible = false;
+			panel_launcherconf.Visible = false;
+			panel_modkonfig.Visible = false;
+			readmepanel.Visible = true;
+			showtextpanel = true;
+		}
+
+		//the item tree can be used only while the gamble filter is enabled
+		private void TreeViewCheck()
+		{
+			treeView1.Enabled = check_enablegamblefilter.Checked;
+		}
+
+		private void HideCheckBox(TreeView tvw, TreeNode node)
+		{
+			TVITEM tvi = new TVITEM();
+			tvi.hItem = node.Handle;
+			tvi.mask = TVIF_STATE;
+			tvi.stateMask = TVIS_STATEIMAGEMASK;
+			tvi.state = 0;
+			SendMessage(tvw.Handle, TVM_SETITEM, IntPtr.Zero, ref tvi);
+		}
+
+		private void Fullscreenchange(bool value)
+		{
+			SaveLauncherConfig("fullscreen", value ? "1" : "0");
+		}
+
+		private void Soundchange(bool value)
+		{
+			SaveLauncherConfig("sound", value ? "1" : "0");
+		}
+
 		private void Button1_MouseDown(object sender, EventArgs e)
 		{
             ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
