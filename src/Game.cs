@@ -58,7 +58,7 @@ namespace MelteTia
             PlugY.PlugyLoad();
             Gamble.GambleLoad();
 
-            if (File.Exists(MainForm.backpath)) DllClear();
+            if (Directory.Exists(MainForm.backpath)) DllClear();
             IniClear();
 
             FolderRenameBack();

@@ -526,6 +526,7 @@ namespace MelteTia
 			this.check_enablegamblefilter.Name = "check_enablegamblefilter";
 			this.check_enablegamblefilter.Size = new System.Drawing.Size(300, 24);
 			this.check_enablegamblefilter.Text = "Enable gamble filter";
+			this.check_enablegamblefilter.CheckedChanged += new System.EventHandler(this.Check_enablegamblefilterCheckedChanged);
 			// 
 			// check_fullscreen
 			// 

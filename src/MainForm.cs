@@ -908,6 +908,11 @@ namespace MelteTia
 			}
 		}
 
+		private void Check_enablegamblefilterCheckedChanged(object sender, EventArgs e)
+		{
+			TreeViewCheck();
+		}
+
 		private void Form1_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)

@@ -76,6 +76,9 @@ public class LauncherTests : IDisposable
         Registry.SetValue(@"HKEY_CURRENT_USER\" + key, "InstallPath", game);
         Directory.Move(In("Data/Global/Excel2"), In("Data/Global/Excel"));
         File.WriteAllText(In("ZENVAVO.ini"), "[D2MOD]\n");
+        Directory.CreateDirectory(In("Backup"));
+        File.Copy(In("D2Client.dll"), In("Backup/D2Client.dll"));
+        File.Move(In("D2Client.dll"), In("D2Client.bak"));
         try
         {
             Start();
@@ -95,7 +98,9 @@ public class LauncherTests : IDisposable
         Assert.True(File.Exists(In("Data/Global/Excel2/marker.txt")));
         Assert.False(Directory.Exists(In("Data/Global/Excel")));
         Assert.False(File.Exists(In("ZENVAVO.ini")));
-        Assert.True(Directory.Exists(In("Backup")));
+        Assert.True(File.Exists(In("D2Client.dll")));
+        Assert.Empty(Directory.GetFiles(game, "*.bak"));
+        Assert.Empty(Directory.GetFiles(In("Backup")));
     }
 
     [Fact]
@@ -236,6 +241,7 @@ public class LauncherTests : IDisposable
         Assert.False(form.treeView1.Enabled);
 
         form.check_enablegamblefilter.Checked = true;
+        Assert.True(form.treeView1.Enabled);
         Press("button_extgamblefilter");
         Assert.True(form.treeView1.Visible);
         Assert.False(Find<Panel>("panelenabeggamble").Visible);
