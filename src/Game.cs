@@ -192,7 +192,8 @@ namespace MelteTia
             List<FileInfo> fInfosbak = new List<FileInfo>();
             foreach (FileInfo fInfo in dInfo.GetFiles("*.bak"))
             {
-                fInfosbak.Add(fInfo);
+                //a .bak beside its .dll is left for the loop below, which deletes it
+                if (!File.Exists(Path.ChangeExtension(Path.Combine(MainForm.gamepath, fInfo.Name), ".dll"))) fInfosbak.Add(fInfo);
             }
             if (fInfosbak.Count != 0)
             {

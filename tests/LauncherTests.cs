@@ -79,6 +79,7 @@ public class LauncherTests : IDisposable
         Directory.CreateDirectory(In("Backup"));
         File.Copy(In("D2Client.dll"), In("Backup/D2Client.dll"));
         File.Move(In("D2Client.dll"), In("D2Client.bak"));
+        File.WriteAllText(In("D2Common.bak"), "a leftover beside its .dll");
         try
         {
             Start();
@@ -99,6 +100,7 @@ public class LauncherTests : IDisposable
         Assert.False(Directory.Exists(In("Data/Global/Excel")));
         Assert.False(File.Exists(In("ZENVAVO.ini")));
         Assert.True(File.Exists(In("D2Client.dll")));
+        Assert.True(File.Exists(In("D2Common.dll")));
         Assert.Empty(Directory.GetFiles(game, "*.bak"));
         Assert.Empty(Directory.GetFiles(In("Backup")));
     }
