@@ -197,12 +197,13 @@ namespace MelteTia
 
 		private void ExcelRename(int value)
 		{
-			Game.StartGame(value);
+			//without a game folder LauncherStart never ran: nothing was loaded to save, nothing to start
+			if (File.Exists(gamefile)) Game.StartGame(value);
 		}
 
 		private void Exit()
 		{
-			Game.LauncherExit();
+			if (File.Exists(gamefile)) Game.LauncherExit();
 			Close();
 		}
 

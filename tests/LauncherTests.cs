@@ -106,6 +106,25 @@ public class LauncherTests : IDisposable
     }
 
     [Fact]
+    public void WithoutAGameFolderPlayAndExitLeaveTheSettingsAlone()
+    {
+        // the folder dialog of the first start, cancelled
+        System.Windows.Forms.Timer cancel = new System.Windows.Forms.Timer { Interval = 300 };
+        cancel.Tick += (s, e) => { foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) if (f.Modal) f.Close(); };
+        cancel.Start();
+        Start();
+        cancel.Dispose();
+        string plugy = File.ReadAllText(In("PlugY.ini"));
+
+        Press("button_hard");
+        Press("button_exit");
+
+        Assert.Equal(plugy, File.ReadAllText(In("PlugY.ini")));
+        Assert.True(Directory.Exists(In("Data/Global/Excel3")));
+        Assert.True(form.IsDisposed);
+    }
+
+    [Fact]
     public void PlayPreparesTheGameFolderAndStartsTheGame()
     {
         Config("0", "1");
