@@ -601,7 +601,7 @@ namespace MelteTia
         {
             ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
             btnActiveContestsClose.Image = (Image)rm.GetObject("btn_cansel_H");
-            WindowBugReport.Visible = false;
+            CloseActiveContests();
         }
 
         private void btnActiveContestsClose_MouseLeave(object sender, EventArgs e)

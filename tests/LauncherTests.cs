@@ -241,12 +241,13 @@ public class LauncherTests : IDisposable
 
         Press("button_bugreport");
         Assert.True(Find<Panel>("WindowBugReport").Visible);
-        Press("button_bugreport_close");
-        Assert.False(Find<Panel>("WindowBugReport").Visible);
         Press("btnActiveContests");
         Assert.True(Find<Panel>("WindowActiveContests").Visible);
         Press("btnActiveContestsClose");
         Assert.False(Find<Panel>("WindowActiveContests").Visible);
+        Assert.True(Find<Panel>("WindowBugReport").Visible);
+        Press("button_bugreport_close");
+        Assert.False(Find<Panel>("WindowBugReport").Visible);
     }
 
     [Fact]
