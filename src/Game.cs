@@ -240,16 +240,16 @@ namespace MelteTia
 
         private static void AddPlugins(string zenvavoIniFileName)
         {
-            string plugiFileName = Path.Combine(MainForm.path, "plugins.ini");
-            if (!File.Exists(plugiFileName))
+            string pluginsFileName = Path.Combine(MainForm.path, "plugins.ini");
+            if (!File.Exists(pluginsFileName))
             {
-                File.WriteAllText(plugiFileName, Resources.plugins);
+                File.WriteAllText(pluginsFileName, Resources.plugins);
             }
 
             string sectionName = "D2MOD";
 
             IniFile zenvavoIni = new IniFile(zenvavoIniFileName);
-            IniFile plugIni = new IniFile(plugiFileName);
+            IniFile plugIni = new IniFile(pluginsFileName);
 
             List<string> stringsList = new List<string>();
             plugIni.ReadSection(sectionName, stringsList);
@@ -309,26 +309,26 @@ namespace MelteTia
 
         private static void FolderRenameBack()
         {
-            string size = "";
+            string excelNumber = "";
 
             if (Directory.Exists(MainForm.path + "/Data/Global/Excel"))
             {
                 if (Directory.Exists(MainForm.path + "/Data/Global/Excel1") && Directory.Exists(MainForm.path + "/Data/Global/Excel2"))
                 {
-                    size = "3";
+                    excelNumber = "3";
                 }
                 if (Directory.Exists(MainForm.path + "/Data/Global/Excel1") && Directory.Exists(MainForm.path + "/Data/Global/Excel3"))
                 {
-                    size = "2";
+                    excelNumber = "2";
                 }
                 if (Directory.Exists(MainForm.path + "/Data/Global/Excel2") && Directory.Exists(MainForm.path + "/Data/Global/Excel3"))
                 {
-                    size = "1";
+                    excelNumber = "1";
                 }
 
-                if (size != "" && !Directory.Exists(MainForm.path + "/Data/Global/Excel" + size))
+                if (excelNumber != "" && !Directory.Exists(MainForm.path + "/Data/Global/Excel" + excelNumber))
                 {
-                    Directory.Move(MainForm.path + "/Data/Global/Excel", MainForm.path + "/Data/Global/Excel" + size);
+                    Directory.Move(MainForm.path + "/Data/Global/Excel", MainForm.path + "/Data/Global/Excel" + excelNumber);
                 }
 
             }

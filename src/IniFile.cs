@@ -40,7 +40,7 @@ namespace MelteTia
         {
             var builder = new StringBuilder(2048);
 
-            GetPrivateProfileString(section, ident, def, builder, 2048, fileName);
+            GetPrivateProfileString(section, ident, def, builder, builder.Capacity, fileName);
 
             return builder.ToString();
         }
@@ -56,7 +56,7 @@ namespace MelteTia
 
             byte[] buffer = new byte[2048];
 
-            GetPrivateProfileSection(section, buffer, 2048, fileName);
+            GetPrivateProfileSection(section, buffer, buffer.Length, fileName);
 
             string[] tmp = Encoding.ASCII.GetString(buffer).Trim('\0').Split('\0');
 

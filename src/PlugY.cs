@@ -42,23 +42,21 @@ namespace MelteTia
             using (StreamReader sr = new StreamReader(MainForm.path + "/PlugY.ini"))
             {
                 string currentLine;
-                int k = 0;
                 while ((currentLine = sr.ReadLine()) != null)
                 {
-                    string s1 = MainForm.StringTransform(currentLine);
-                    string s2 = MainForm.StringTransTo(currentLine);
+                    string key = MainForm.StringTransform(currentLine);
+                    string value = MainForm.StringTransTo(currentLine);
 
-                    if (s1 == "SavePath")
+                    if (key == "SavePath")
                     {
-                        MainForm.savepath = s2;
+                        MainForm.savepath = value;
                     }
 
-                    TextBox tb = PlugYTextBoxesContain(s1);
+                    TextBox tb = PlugYTextBoxesContain(key);
                     if (tb != null)
                     {
-                        tb.Text = s2;
+                        tb.Text = value;
                     }
-                    k++;
                 }
                 sr.Close();
             }

@@ -55,8 +55,7 @@ namespace MelteTia
         public static void GambleLoad()
         {
             XmlDocument doc = new XmlDocument();
-            string dllPath = Path.Combine(MainForm.path + "/gamble.xml");
-            doc.Load(dllPath);
+            doc.Load(MainForm.path + "/gamble.xml");
 
             XmlNode node = doc.SelectSingleNode("info/enablegemfilter");
             if (node.InnerText == "1")
@@ -98,7 +97,7 @@ namespace MelteTia
         public static void CreateGambleBin(bool isFilterDisable)
         {
             string charListStr = "";
-            List<string> anArr = new List<string>();
+            List<string> codes = new List<string>();
 
             XmlDocument doc = new XmlDocument();
             doc.Load(MainForm.path + "/gamble.xml");
@@ -124,14 +123,14 @@ namespace MelteTia
                                 if (attr != "")
                                 {
                                     charListStr = charListStr + attr + ",";
-                                    anArr.Add(attr);
+                                    codes.Add(attr);
                                 }
                             }
                         }
                         else
                         {
                             charListStr = charListStr + att;
-                            anArr.Add(att);
+                            codes.Add(att);
                         }
                     }
                 }
@@ -147,38 +146,38 @@ namespace MelteTia
 
             char num = ((char)(count+2));
             char space = '\0';
-            string info = new string(space, 8);
+            string padding = new string(space, 8);
 
-            string curve = space.ToString() + space.ToString() + space.ToString() + "amu " + info + "rin " + info;
+            string head = space.ToString() + space.ToString() + space.ToString() + "amu " + padding + "rin " + padding;
 
-            string strRare = "";
-            foreach (string str in anArr)
+            string records = "";
+            foreach (string str in codes)
             {
-                strRare = strRare + str.Replace(",", "")  + info;
+                records = records + str.Replace(",", "")  + padding;
             }
 
-            string packetEnd = num.ToString() + curve + strRare;
+            string packetEnd = num.ToString() + head + records;
 
             byte[] blockEnd = System.Text.Encoding.Unicode.GetBytes(packetEnd);
             blockEnd = System.Text.Encoding.Convert(System.Text.Encoding.Unicode, System.Text.Encoding.ASCII, blockEnd);
 
-            string dllPath = Path.Combine(MainForm.path + "/Data/Global/Excel", "gamble.bin");
+            string binPath = Path.Combine(MainForm.path + "/Data/Global/Excel", "gamble.bin");
 
             if (isFilterDisable | isGambleItem)
             {
-                if (File.Exists(dllPath))
-                    File.Delete(dllPath);
+                if (File.Exists(binPath))
+                    File.Delete(binPath);
 
                 string src = Path.Combine(MainForm.path, "gamble.txt");
                 File.WriteAllBytes(src, blockEnd);
 
-                File.Move(src, Path.Combine(MainForm.path + "/Data/Global/Excel", "gamble.bin"));
+                File.Move(src, binPath);
 
             }
             else
             {
-                if (File.Exists(dllPath))
-                    File.Delete(dllPath);
+                if (File.Exists(binPath))
+                    File.Delete(binPath);
 
                 string src = Path.Combine(MainForm.path, "gamble.txt");
 
@@ -189,7 +188,7 @@ namespace MelteTia
                     File.WriteAllBytes(src, _data);
                 }
 
-                File.Move(src, dllPath);
+                File.Move(src, binPath);
             }
         }
     }
