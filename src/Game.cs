@@ -80,7 +80,7 @@ namespace MelteTia
             PlugY.PlugySave();
             Gamble.GambleSave();
 
-            DllBackap();
+            DllBackup();
             IniExtract();
 
             FolderRename(value);
@@ -141,7 +141,7 @@ namespace MelteTia
 
         // -----------------------------DLL copy---------------------------- //
 
-        private static void DllBackap()
+        private static void DllBackup()
         {
             DirectoryInfo dInfo = new DirectoryInfo(MainForm.gamepath);
 

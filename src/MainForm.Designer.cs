@@ -46,17 +46,17 @@ namespace MelteTia
 			this.button_extgamblefilter = new System.Windows.Forms.Button();
 			this.LoadPlugyDefaults_button = new System.Windows.Forms.Button();
 			this.button_changepath = new System.Windows.Forms.Button();
-			this.button_backubfolder = new System.Windows.Forms.Button();
+			this.button_backupfolder = new System.Windows.Forms.Button();
 			this.button_bugreport_send = new System.Windows.Forms.Button();
 			this.button_bugreport_close = new System.Windows.Forms.Button();
 			this.btnActiveContestsClose = new System.Windows.Forms.Button();
 			this.button_bugreport = new System.Windows.Forms.Button();
 			this.WindowBugReport = new System.Windows.Forms.Panel();
 			this.WindowActiveContests = new System.Windows.Forms.Panel();
-			this.panel_modkonfig = new System.Windows.Forms.Panel();
+			this.panel_modconfig = new System.Windows.Forms.Panel();
 			this.panel_gamblecontent = new System.Windows.Forms.Panel();
-			this.panelenabeggamble = new System.Windows.Forms.Panel();
-			this.panelextggamble = new System.Windows.Forms.Panel();
+			this.panelenablegamble = new System.Windows.Forms.Panel();
+			this.panelextgamble = new System.Windows.Forms.Panel();
 			this.panel_plugycontent = new System.Windows.Forms.Panel();
 			this.panel_graphics = new System.Windows.Forms.Panel();
 			this.panel_launcherconf = new System.Windows.Forms.Panel();
@@ -82,10 +82,10 @@ namespace MelteTia
 			this.readmetext = new System.Windows.Forms.TextBox();
 			this.WindowBugReport.SuspendLayout();
 			this.WindowActiveContests.SuspendLayout();
-			this.panel_modkonfig.SuspendLayout();
+			this.panel_modconfig.SuspendLayout();
 			this.panel_gamblecontent.SuspendLayout();
-			this.panelenabeggamble.SuspendLayout();
-			this.panelextggamble.SuspendLayout();
+			this.panelenablegamble.SuspendLayout();
+			this.panelextgamble.SuspendLayout();
 			this.panel_plugycontent.SuspendLayout();
 			this.panel_graphics.SuspendLayout();
 			this.panel_launcherconf.SuspendLayout();
@@ -266,17 +266,17 @@ namespace MelteTia
 			this.button_changepath.MouseEnter += new System.EventHandler(this.Button9_MouseEnter);
 			this.button_changepath.MouseLeave += new System.EventHandler(this.Button9_MouseLeave);
 			// 
-			// button_backubfolder
+			// button_backupfolder
 			// 
-			this.button_backubfolder.Image = global::MelteTia.Properties.Resources.Buckup_Folder_n;
-			this.button_backubfolder.Location = new System.Drawing.Point(10, 50);
-			this.button_backubfolder.Name = "button_backubfolder";
-			this.button_backubfolder.Size = new System.Drawing.Size(200, 32);
-			this.button_backubfolder.Text = "Backup folder";
-			this.button_backubfolder.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button10_MouseDown);
-			this.button_backubfolder.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Button10_MouseUp);
-			this.button_backubfolder.MouseEnter += new System.EventHandler(this.Button10_MouseEnter);
-			this.button_backubfolder.MouseLeave += new System.EventHandler(this.Button10_MouseLeave);
+			this.button_backupfolder.Image = global::MelteTia.Properties.Resources.Buckup_Folder_n;
+			this.button_backupfolder.Location = new System.Drawing.Point(10, 50);
+			this.button_backupfolder.Name = "button_backupfolder";
+			this.button_backupfolder.Size = new System.Drawing.Size(200, 32);
+			this.button_backupfolder.Text = "Backup folder";
+			this.button_backupfolder.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button10_MouseDown);
+			this.button_backupfolder.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Button10_MouseUp);
+			this.button_backupfolder.MouseEnter += new System.EventHandler(this.Button10_MouseEnter);
+			this.button_backupfolder.MouseLeave += new System.EventHandler(this.Button10_MouseLeave);
 			// 
 			// button_bugreport_send
 			// 
@@ -344,42 +344,42 @@ namespace MelteTia
 			this.WindowActiveContests.Size = new System.Drawing.Size(360, 160);
 			this.WindowActiveContests.Visible = false;
 			// 
-			// panel_modkonfig
+			// panel_modconfig
 			// 
-			this.panel_modkonfig.Controls.Add(this.button_gamble);
-			this.panel_modkonfig.Controls.Add(this.button_plugyset);
-			this.panel_modkonfig.Controls.Add(this.button_savefiles);
-			this.panel_modkonfig.Controls.Add(this.panel_gamblecontent);
-			this.panel_modkonfig.Controls.Add(this.panel_plugycontent);
-			this.panel_modkonfig.Location = new System.Drawing.Point(220, 50);
-			this.panel_modkonfig.Name = "panel_modkonfig";
-			this.panel_modkonfig.Size = new System.Drawing.Size(520, 420);
-			this.panel_modkonfig.Visible = false;
+			this.panel_modconfig.Controls.Add(this.button_gamble);
+			this.panel_modconfig.Controls.Add(this.button_plugyset);
+			this.panel_modconfig.Controls.Add(this.button_savefiles);
+			this.panel_modconfig.Controls.Add(this.panel_gamblecontent);
+			this.panel_modconfig.Controls.Add(this.panel_plugycontent);
+			this.panel_modconfig.Location = new System.Drawing.Point(220, 50);
+			this.panel_modconfig.Name = "panel_modconfig";
+			this.panel_modconfig.Size = new System.Drawing.Size(520, 420);
+			this.panel_modconfig.Visible = false;
 			// 
 			// panel_gamblecontent
 			// 
 			this.panel_gamblecontent.Controls.Add(this.button_extgamblefilter);
-			this.panel_gamblecontent.Controls.Add(this.panelenabeggamble);
-			this.panel_gamblecontent.Controls.Add(this.panelextggamble);
+			this.panel_gamblecontent.Controls.Add(this.panelenablegamble);
+			this.panel_gamblecontent.Controls.Add(this.panelextgamble);
 			this.panel_gamblecontent.Location = new System.Drawing.Point(0, 40);
 			this.panel_gamblecontent.Name = "panel_gamblecontent";
 			this.panel_gamblecontent.Size = new System.Drawing.Size(520, 380);
 			this.panel_gamblecontent.Visible = false;
 			// 
-			// panelenabeggamble
+			// panelenablegamble
 			// 
-			this.panelenabeggamble.Controls.Add(this.check_enablegamblefilter);
-			this.panelenabeggamble.Location = new System.Drawing.Point(0, 40);
-			this.panelenabeggamble.Name = "panelenabeggamble";
-			this.panelenabeggamble.Size = new System.Drawing.Size(520, 340);
+			this.panelenablegamble.Controls.Add(this.check_enablegamblefilter);
+			this.panelenablegamble.Location = new System.Drawing.Point(0, 40);
+			this.panelenablegamble.Name = "panelenablegamble";
+			this.panelenablegamble.Size = new System.Drawing.Size(520, 340);
 			// 
-			// panelextggamble
+			// panelextgamble
 			// 
-			this.panelextggamble.Controls.Add(this.treeView1);
-			this.panelextggamble.Location = new System.Drawing.Point(0, 40);
-			this.panelextggamble.Name = "panelextggamble";
-			this.panelextggamble.Size = new System.Drawing.Size(520, 340);
-			this.panelextggamble.Visible = false;
+			this.panelextgamble.Controls.Add(this.treeView1);
+			this.panelextgamble.Location = new System.Drawing.Point(0, 40);
+			this.panelextgamble.Name = "panelextgamble";
+			this.panelextgamble.Size = new System.Drawing.Size(520, 340);
+			this.panelextgamble.Visible = false;
 			// 
 			// panel_plugycontent
 			// 
@@ -413,7 +413,7 @@ namespace MelteTia
 			// panel_launcherconf
 			// 
 			this.panel_launcherconf.Controls.Add(this.button_changepath);
-			this.panel_launcherconf.Controls.Add(this.button_backubfolder);
+			this.panel_launcherconf.Controls.Add(this.button_backupfolder);
 			this.panel_launcherconf.Location = new System.Drawing.Point(220, 50);
 			this.panel_launcherconf.Name = "panel_launcherconf";
 			this.panel_launcherconf.Size = new System.Drawing.Size(520, 420);
@@ -589,7 +589,7 @@ namespace MelteTia
 			this.Controls.Add(this.button_knowledge);
 			this.Controls.Add(this.btnActiveContests);
 			this.Controls.Add(this.button_exit);
-			this.Controls.Add(this.panel_modkonfig);
+			this.Controls.Add(this.panel_modconfig);
 			this.Controls.Add(this.panel_graphics);
 			this.Controls.Add(this.panel_launcherconf);
 			this.Controls.Add(this.readmepanel);
@@ -601,10 +601,10 @@ namespace MelteTia
 			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseDown);
 			this.WindowBugReport.ResumeLayout(false);
 			this.WindowActiveContests.ResumeLayout(false);
-			this.panel_modkonfig.ResumeLayout(false);
+			this.panel_modconfig.ResumeLayout(false);
 			this.panel_gamblecontent.ResumeLayout(false);
-			this.panelenabeggamble.ResumeLayout(false);
-			this.panelextggamble.ResumeLayout(false);
+			this.panelenablegamble.ResumeLayout(false);
+			this.panelextgamble.ResumeLayout(false);
 			this.panel_plugycontent.ResumeLayout(false);
 			this.panel_graphics.ResumeLayout(false);
 			this.panel_launcherconf.ResumeLayout(false);
@@ -629,17 +629,17 @@ namespace MelteTia
 		private System.Windows.Forms.Button button_extgamblefilter;
 		private System.Windows.Forms.Button LoadPlugyDefaults_button;
 		private System.Windows.Forms.Button button_changepath;
-		private System.Windows.Forms.Button button_backubfolder;
+		private System.Windows.Forms.Button button_backupfolder;
 		private System.Windows.Forms.Button button_bugreport_send;
 		private System.Windows.Forms.Button button_bugreport_close;
 		private System.Windows.Forms.Button btnActiveContestsClose;
 		private System.Windows.Forms.Button button_bugreport;
 		private System.Windows.Forms.Panel WindowBugReport;
 		private System.Windows.Forms.Panel WindowActiveContests;
-		private System.Windows.Forms.Panel panel_modkonfig;
+		private System.Windows.Forms.Panel panel_modconfig;
 		private System.Windows.Forms.Panel panel_gamblecontent;
-		private System.Windows.Forms.Panel panelenabeggamble;
-		private System.Windows.Forms.Panel panelextggamble;
+		private System.Windows.Forms.Panel panelenablegamble;
+		private System.Windows.Forms.Panel panelextgamble;
 		private System.Windows.Forms.Panel panel_plugycontent;
 		private System.Windows.Forms.Panel panel_graphics;
 		private System.Windows.Forms.Panel panel_launcherconf;

@@ -18,7 +18,7 @@ namespace MelteTia
 		public string gamepath = "", gamefile = "";
 		public string backpath = "";
 		public string savepath = "";
-		public List<TextBox> PlugYTextkBoxes;
+		public List<TextBox> PlugYTextBoxes;
 
 		bool B1, B2, B3;//mod config, graphics, launcher settings panel open
 		bool gamble, plugy, extgamble;
@@ -62,7 +62,7 @@ namespace MelteTia
 			Gamble.MainForm = this;
 
 			path = Application.StartupPath;
-			PlugYTextkBoxes = new List<TextBox> { ActiveMultiPageStash, ActiveSharedStash, ActiveStatsUnassignment, ActiveShowItemLevel, ActiveLadderRunewords, ActiveWorldEvent };
+			PlugYTextBoxes = new List<TextBox> { ActiveMultiPageStash, ActiveSharedStash, ActiveStatsUnassignment, ActiveShowItemLevel, ActiveLadderRunewords, ActiveWorldEvent };
 		}
 
 		private void MainForm_Load(object sender, EventArgs e)
@@ -139,7 +139,7 @@ namespace MelteTia
 
 		public void CheckPlugYFields()
 		{
-			foreach (TextBox tb in PlugYTextkBoxes)
+			foreach (TextBox tb in PlugYTextBoxes)
 			{
 				tb.Enabled = tb.Text != "";
 			}
@@ -175,7 +175,7 @@ namespace MelteTia
 			}
 		}
 
-		private void ShowFolderBacupDialog()
+		private void ShowFolderBackupDialog()
 		{
 			string folder = PickFolder(backpath);
 			if (folder != null)
@@ -190,7 +190,7 @@ namespace MelteTia
 			string folder = PickFolder(savepath);
 			if (folder != null)
 			{
-				PlugY.PlugyCangeSavePath(folder);
+				PlugY.PlugyChangeSavePath(folder);
 				savepath = folder;
 			}
 		}
@@ -228,7 +228,7 @@ namespace MelteTia
 			B3 = false;
 			panel_graphics.Visible = false;
 			panel_launcherconf.Visible = false;
-			panel_modkonfig.Visible = false;
+			panel_modconfig.Visible = false;
 			readmepanel.Visible = true;
 			showtextpanel = true;
 		}
@@ -345,7 +345,7 @@ namespace MelteTia
 				B3 = false;
 				panel_graphics.Visible = false;
 				panel_launcherconf.Visible = false;
-				panel_modkonfig.Visible = false;
+				panel_modconfig.Visible = false;
 				if (showtextpanel == true)
 				{
 					readmepanel.Visible = true;
@@ -362,7 +362,7 @@ namespace MelteTia
 				B3 = false;
 				panel_graphics.Visible = false;
 				panel_launcherconf.Visible = false;
-				panel_modkonfig.Visible = true;
+				panel_modconfig.Visible = true;
 				readmepanel.Visible = false;
 			}
 
@@ -397,7 +397,7 @@ namespace MelteTia
 				B3 = false;
 				panel_graphics.Visible = false;
 				panel_launcherconf.Visible = false;
-				panel_modkonfig.Visible = false;
+				panel_modconfig.Visible = false;
 				if (showtextpanel == true)
 				{
 					readmepanel.Visible = true;
@@ -414,7 +414,7 @@ namespace MelteTia
 				B3 = false;
 				panel_graphics.Visible = true;
 				panel_launcherconf.Visible = false;
-				panel_modkonfig.Visible = false;
+				panel_modconfig.Visible = false;
 				readmepanel.Visible = false;
 			}
 		}
@@ -448,7 +448,7 @@ namespace MelteTia
 				B3 = false;
 				panel_graphics.Visible = false;
 				panel_launcherconf.Visible = false;
-				panel_modkonfig.Visible = false;
+				panel_modconfig.Visible = false;
 				if (showtextpanel == true)
 				{
 					readmepanel.Visible = true;
@@ -465,7 +465,7 @@ namespace MelteTia
 				B3 = true;
 				panel_graphics.Visible = false;
 				panel_launcherconf.Visible = true;
-				panel_modkonfig.Visible = false;
+				panel_modconfig.Visible = false;
 				readmepanel.Visible = false;
 			}
 		}
@@ -669,26 +669,26 @@ namespace MelteTia
 		private void Button10_MouseDown(object sender, EventArgs e)//Change backup folder
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
-			button_backubfolder.Image = (Image)rm.GetObject("Buckup_Folder_p");
+			button_backupfolder.Image = (Image)rm.GetObject("Buckup_Folder_p");
 		}
 
 		private void Button10_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
-			button_backubfolder.Image = (Image)rm.GetObject("Buckup_Folder_h");
-			ShowFolderBacupDialog();
+			button_backupfolder.Image = (Image)rm.GetObject("Buckup_Folder_h");
+			ShowFolderBackupDialog();
 		}
 
 		private void Button10_MouseLeave(object sender, EventArgs e)//Change backup folder
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
-			button_backubfolder.Image = (Image)rm.GetObject("Buckup_Folder_n");
+			button_backupfolder.Image = (Image)rm.GetObject("Buckup_Folder_n");
 		}
 
 		private void Button10_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
-			button_backubfolder.Image = (Image)rm.GetObject("Buckup_Folder_h");
+			button_backupfolder.Image = (Image)rm.GetObject("Buckup_Folder_h");
 		}
 
 		private void ButtonGamble_MouseDown(object sender, EventArgs e)
@@ -845,8 +845,8 @@ namespace MelteTia
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 				button_extgamblefilter.Image = (Image)rm.GetObject("Extgamblefilter_h");
 				extgamble = false;
-				panelextggamble.Visible = false;
-				panelenabeggamble.Visible = true;
+				panelextgamble.Visible = false;
+				panelenablegamble.Visible = true;
 				TreeViewCheck();
 			}
 			else
@@ -854,8 +854,8 @@ namespace MelteTia
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 				button_extgamblefilter.Image = (Image)rm.GetObject("Extgamblefilter_p");
 				extgamble = true;
-				panelextggamble.Visible = true;
-				panelenabeggamble.Visible = false;
+				panelextgamble.Visible = true;
+				panelenablegamble.Visible = false;
 				for (int i = 0; i < treeView1.Nodes.Count; i++)
 				{
 					if (treeView1.Nodes[i].Parent == null && treeView1.Nodes[i].Name != "tree_gemcontainer")

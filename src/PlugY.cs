@@ -14,7 +14,7 @@ namespace MelteTia
             PlugyLoad();
         }
 
-        public static void PlugyCangeSavePath(string _path)
+        public static void PlugyChangeSavePath(string _path)
         {
             string myConfPath = MainForm.path + "/PlugY.ini";
             string[] lines = File.ReadAllLines(myConfPath);
@@ -90,11 +90,11 @@ namespace MelteTia
         private static TextBox PlugYTextBoxesContain(string str)
         {
             TextBox tb = null;
-            for (int i = 0; i < MainForm.PlugYTextkBoxes.Count; i++)
+            for (int i = 0; i < MainForm.PlugYTextBoxes.Count; i++)
             {
-                if (str == MainForm.PlugYTextkBoxes[i].Name)
+                if (str == MainForm.PlugYTextBoxes[i].Name)
                 {
-                    tb = MainForm.PlugYTextkBoxes[i];
+                    tb = MainForm.PlugYTextBoxes[i];
                     break;
                 }
             }

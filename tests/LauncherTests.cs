@@ -190,7 +190,7 @@ public class LauncherTests : IDisposable
         Assert.False(Find<TextBox>("ActiveWorldEvent").Enabled);
         Assert.True(Find<TextBox>("ActiveSharedStash").Enabled);
 
-        PlugY.PlugyCangeSavePath(In("saves"));
+        PlugY.PlugyChangeSavePath(In("saves"));
         PlugY.PlugyLoad();
         Assert.Equal(In("saves"), form.savepath);
 
@@ -222,9 +222,9 @@ public class LauncherTests : IDisposable
         Config("0", "1");
         Start();
         Press("button_modconfig");
-        Assert.True(Find<Panel>("panel_modkonfig").Visible);
+        Assert.True(Find<Panel>("panel_modconfig").Visible);
         Press("button_graphics");
-        Assert.False(Find<Panel>("panel_modkonfig").Visible);
+        Assert.False(Find<Panel>("panel_modconfig").Visible);
         Assert.True(Find<Panel>("panel_graphics").Visible);
         Press("button_graphics");
         Assert.False(Find<Panel>("panel_graphics").Visible);
@@ -266,9 +266,9 @@ public class LauncherTests : IDisposable
         Assert.True(form.treeView1.Enabled);
         Press("button_extgamblefilter");
         Assert.True(form.treeView1.Visible);
-        Assert.False(Find<Panel>("panelenabeggamble").Visible);
+        Assert.False(Find<Panel>("panelenablegamble").Visible);
         Press("button_extgamblefilter");
-        Assert.True(Find<Panel>("panelenabeggamble").Visible);
+        Assert.True(Find<Panel>("panelenablegamble").Visible);
         Assert.True(form.treeView1.Enabled);
     }
 
