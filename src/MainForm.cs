@@ -20,7 +20,7 @@ namespace MelteTia
 		public string savepath = "";
 		public List<TextBox> PlugYTextBoxes;
 
-		bool B1, B2, B3;//mod config, graphics, launcher settings panel open
+		bool modconfig, graphics, launcherconf;//mod config, graphics, launcher settings panel open
 		bool gamble, plugy, extgamble;
 		bool showtextpanel = false;
 
@@ -223,9 +223,9 @@ namespace MelteTia
 			button_modconfig.Image = (Image)rm.GetObject("ModConfig_n");
 			button_graphics.Image = (Image)rm.GetObject("Graphics_n");
 			button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_n");
-			B1 = false;
-			B2 = false;
-			B3 = false;
+			modconfig = false;
+			graphics = false;
+			launcherconf = false;
 			panel_graphics.Visible = false;
 			panel_launcherconf.Visible = false;
 			panel_modconfig.Visible = false;
@@ -336,13 +336,13 @@ namespace MelteTia
 
 		private void Button4_MouseDown(object sender, EventArgs e)//MODCONFIG
 		{
-			if (B1 == true)
+			if (modconfig == true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 				button_modconfig.Image = (Image)rm.GetObject("ModConfig_h");
-				B1 = false;
-				B2 = false;
-				B3 = false;
+				modconfig = false;
+				graphics = false;
+				launcherconf = false;
 				panel_graphics.Visible = false;
 				panel_launcherconf.Visible = false;
 				panel_modconfig.Visible = false;
@@ -357,9 +357,9 @@ namespace MelteTia
 				button_modconfig.Image = (Image)rm.GetObject("ModConfig_p");
 				button_graphics.Image = (Image)rm.GetObject("Graphics_n");
 				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_n");
-				B1 = true;
-				B2 = false;
-				B3 = false;
+				modconfig = true;
+				graphics = false;
+				launcherconf = false;
 				panel_graphics.Visible = false;
 				panel_launcherconf.Visible = false;
 				panel_modconfig.Visible = true;
@@ -370,7 +370,7 @@ namespace MelteTia
 
 		private void Button4_MouseLeave(object sender, EventArgs e)
 		{
-			if (B1 != true)
+			if (modconfig != true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 				button_modconfig.Image = (Image)rm.GetObject("ModConfig_n");
@@ -379,7 +379,7 @@ namespace MelteTia
 
 		private void Button4_MouseEnter(object sender, EventArgs e)
 		{
-			if (B1 != true)
+			if (modconfig != true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 				button_modconfig.Image = (Image)rm.GetObject("ModConfig_h");
@@ -388,13 +388,13 @@ namespace MelteTia
 
 		private void Button5_MouseDown(object sender, EventArgs e)//GRAPHICS
 		{
-			if (B2 == true)
+			if (graphics == true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 				button_graphics.Image = (Image)rm.GetObject("Graphics_h");
-				B1 = false;
-				B2 = false;
-				B3 = false;
+				modconfig = false;
+				graphics = false;
+				launcherconf = false;
 				panel_graphics.Visible = false;
 				panel_launcherconf.Visible = false;
 				panel_modconfig.Visible = false;
@@ -409,9 +409,9 @@ namespace MelteTia
 				button_graphics.Image = (Image)rm.GetObject("Graphics_p");
 				button_modconfig.Image = (Image)rm.GetObject("ModConfig_n");
 				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_n");
-				B1 = false;
-				B2 = true;
-				B3 = false;
+				modconfig = false;
+				graphics = true;
+				launcherconf = false;
 				panel_graphics.Visible = true;
 				panel_launcherconf.Visible = false;
 				panel_modconfig.Visible = false;
@@ -421,7 +421,7 @@ namespace MelteTia
 
 		private void Button5_MouseLeave(object sender, EventArgs e)
 		{
-			if (B2 != true)
+			if (graphics != true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 				button_graphics.Image = (Image)rm.GetObject("Graphics_n");
@@ -430,7 +430,7 @@ namespace MelteTia
 
 		private void Button5_MouseEnter(object sender, EventArgs e)
 		{
-			if (B2 != true)
+			if (graphics != true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 				button_graphics.Image = (Image)rm.GetObject("Graphics_h");
@@ -439,13 +439,13 @@ namespace MelteTia
 
 		private void Button6_MouseDown(object sender, EventArgs e)//LAUNCHERCONFIG
 		{
-			if (B3 == true)
+			if (launcherconf == true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_h");
-				B1 = false;
-				B2 = false;
-				B3 = false;
+				modconfig = false;
+				graphics = false;
+				launcherconf = false;
 				panel_graphics.Visible = false;
 				panel_launcherconf.Visible = false;
 				panel_modconfig.Visible = false;
@@ -460,9 +460,9 @@ namespace MelteTia
 				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_p");
 				button_modconfig.Image = (Image)rm.GetObject("ModConfig_n");
 				button_graphics.Image = (Image)rm.GetObject("Graphics_n");
-				B1 = false;
-				B2 = false;
-				B3 = true;
+				modconfig = false;
+				graphics = false;
+				launcherconf = true;
 				panel_graphics.Visible = false;
 				panel_launcherconf.Visible = true;
 				panel_modconfig.Visible = false;
@@ -472,7 +472,7 @@ namespace MelteTia
 
 		private void Button6_MouseLeave(object sender, EventArgs e)
 		{
-			if (B3 != true)
+			if (launcherconf != true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_n");
@@ -481,7 +481,7 @@ namespace MelteTia
 
 		private void Button6_MouseEnter(object sender, EventArgs e)
 		{
-			if (B3 != true)
+			if (launcherconf != true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_h");
