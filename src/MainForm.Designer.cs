@@ -99,10 +99,10 @@ namespace MelteTia
 			this.button_easy.Name = "button_easy";
 			this.button_easy.Size = new System.Drawing.Size(180, 36);
 			this.button_easy.Text = "Easy";
-			this.button_easy.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button1_MouseDown);
-			this.button_easy.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Button1_MouseUp);
-			this.button_easy.MouseEnter += new System.EventHandler(this.Button1_MouseEnter);
-			this.button_easy.MouseLeave += new System.EventHandler(this.Button1_MouseLeave);
+			this.button_easy.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button_easy_MouseDown);
+			this.button_easy.MouseUp += new System.Windows.Forms.MouseEventHandler(this.button_easy_MouseUp);
+			this.button_easy.MouseEnter += new System.EventHandler(this.button_easy_MouseEnter);
+			this.button_easy.MouseLeave += new System.EventHandler(this.button_easy_MouseLeave);
 			// 
 			// button_standard
 			// 
@@ -111,10 +111,10 @@ namespace MelteTia
 			this.button_standard.Name = "button_standard";
 			this.button_standard.Size = new System.Drawing.Size(180, 36);
 			this.button_standard.Text = "Standard";
-			this.button_standard.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button2_MouseDown);
-			this.button_standard.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Button2_MouseUp);
-			this.button_standard.MouseEnter += new System.EventHandler(this.Button2_MouseEnter);
-			this.button_standard.MouseLeave += new System.EventHandler(this.Button2_MouseLeave);
+			this.button_standard.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button_standard_MouseDown);
+			this.button_standard.MouseUp += new System.Windows.Forms.MouseEventHandler(this.button_standard_MouseUp);
+			this.button_standard.MouseEnter += new System.EventHandler(this.button_standard_MouseEnter);
+			this.button_standard.MouseLeave += new System.EventHandler(this.button_standard_MouseLeave);
 			// 
 			// button_hard
 			// 
@@ -123,10 +123,10 @@ namespace MelteTia
 			this.button_hard.Name = "button_hard";
 			this.button_hard.Size = new System.Drawing.Size(180, 36);
 			this.button_hard.Text = "Hard";
-			this.button_hard.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button3_MouseDown);
-			this.button_hard.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Button3_MouseUp);
-			this.button_hard.MouseEnter += new System.EventHandler(this.Button3_MouseEnter);
-			this.button_hard.MouseLeave += new System.EventHandler(this.Button3_MouseLeave);
+			this.button_hard.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button_hard_MouseDown);
+			this.button_hard.MouseUp += new System.Windows.Forms.MouseEventHandler(this.button_hard_MouseUp);
+			this.button_hard.MouseEnter += new System.EventHandler(this.button_hard_MouseEnter);
+			this.button_hard.MouseLeave += new System.EventHandler(this.button_hard_MouseLeave);
 			// 
 			// button_modconfig
 			// 
@@ -135,9 +135,9 @@ namespace MelteTia
 			this.button_modconfig.Name = "button_modconfig";
 			this.button_modconfig.Size = new System.Drawing.Size(180, 36);
 			this.button_modconfig.Text = "Mod config";
-			this.button_modconfig.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button4_MouseDown);
-			this.button_modconfig.MouseEnter += new System.EventHandler(this.Button4_MouseEnter);
-			this.button_modconfig.MouseLeave += new System.EventHandler(this.Button4_MouseLeave);
+			this.button_modconfig.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button_modconfig_MouseDown);
+			this.button_modconfig.MouseEnter += new System.EventHandler(this.button_modconfig_MouseEnter);
+			this.button_modconfig.MouseLeave += new System.EventHandler(this.button_modconfig_MouseLeave);
 			// 
 			// button_graphics
 			// 
@@ -146,9 +146,9 @@ namespace MelteTia
 			this.button_graphics.Name = "button_graphics";
 			this.button_graphics.Size = new System.Drawing.Size(180, 36);
 			this.button_graphics.Text = "Graphics";
-			this.button_graphics.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button5_MouseDown);
-			this.button_graphics.MouseEnter += new System.EventHandler(this.Button5_MouseEnter);
-			this.button_graphics.MouseLeave += new System.EventHandler(this.Button5_MouseLeave);
+			this.button_graphics.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button_graphics_MouseDown);
+			this.button_graphics.MouseEnter += new System.EventHandler(this.button_graphics_MouseEnter);
+			this.button_graphics.MouseLeave += new System.EventHandler(this.button_graphics_MouseLeave);
 			// 
 			// button_launcherconf
 			// 
@@ -157,9 +157,9 @@ namespace MelteTia
 			this.button_launcherconf.Name = "button_launcherconf";
 			this.button_launcherconf.Size = new System.Drawing.Size(180, 36);
 			this.button_launcherconf.Text = "Launcher settings";
-			this.button_launcherconf.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button6_MouseDown);
-			this.button_launcherconf.MouseEnter += new System.EventHandler(this.Button6_MouseEnter);
-			this.button_launcherconf.MouseLeave += new System.EventHandler(this.Button6_MouseLeave);
+			this.button_launcherconf.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button_launcherconf_MouseDown);
+			this.button_launcherconf.MouseEnter += new System.EventHandler(this.button_launcherconf_MouseEnter);
+			this.button_launcherconf.MouseLeave += new System.EventHandler(this.button_launcherconf_MouseLeave);
 			// 
 			// button_knowledge
 			// 
@@ -192,10 +192,10 @@ namespace MelteTia
 			this.button_exit.Name = "button_exit";
 			this.button_exit.Size = new System.Drawing.Size(180, 36);
 			this.button_exit.Text = "Exit";
-			this.button_exit.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button7_MouseDown);
-			this.button_exit.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Button7_MouseUp);
-			this.button_exit.MouseEnter += new System.EventHandler(this.Button7_MouseEnter);
-			this.button_exit.MouseLeave += new System.EventHandler(this.Button7_MouseLeave);
+			this.button_exit.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button_exit_MouseDown);
+			this.button_exit.MouseUp += new System.Windows.Forms.MouseEventHandler(this.button_exit_MouseUp);
+			this.button_exit.MouseEnter += new System.EventHandler(this.button_exit_MouseEnter);
+			this.button_exit.MouseLeave += new System.EventHandler(this.button_exit_MouseLeave);
 			// 
 			// button_gamble
 			// 
@@ -261,10 +261,10 @@ namespace MelteTia
 			this.button_changepath.Name = "button_changepath";
 			this.button_changepath.Size = new System.Drawing.Size(200, 32);
 			this.button_changepath.Text = "Game folder";
-			this.button_changepath.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button9_MouseDown);
-			this.button_changepath.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Button9_MouseUp);
-			this.button_changepath.MouseEnter += new System.EventHandler(this.Button9_MouseEnter);
-			this.button_changepath.MouseLeave += new System.EventHandler(this.Button9_MouseLeave);
+			this.button_changepath.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button_changepath_MouseDown);
+			this.button_changepath.MouseUp += new System.Windows.Forms.MouseEventHandler(this.button_changepath_MouseUp);
+			this.button_changepath.MouseEnter += new System.EventHandler(this.button_changepath_MouseEnter);
+			this.button_changepath.MouseLeave += new System.EventHandler(this.button_changepath_MouseLeave);
 			// 
 			// button_backupfolder
 			// 
@@ -273,10 +273,10 @@ namespace MelteTia
 			this.button_backupfolder.Name = "button_backupfolder";
 			this.button_backupfolder.Size = new System.Drawing.Size(200, 32);
 			this.button_backupfolder.Text = "Backup folder";
-			this.button_backupfolder.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button10_MouseDown);
-			this.button_backupfolder.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Button10_MouseUp);
-			this.button_backupfolder.MouseEnter += new System.EventHandler(this.Button10_MouseEnter);
-			this.button_backupfolder.MouseLeave += new System.EventHandler(this.Button10_MouseLeave);
+			this.button_backupfolder.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button_backupfolder_MouseDown);
+			this.button_backupfolder.MouseUp += new System.Windows.Forms.MouseEventHandler(this.button_backupfolder_MouseUp);
+			this.button_backupfolder.MouseEnter += new System.EventHandler(this.button_backupfolder_MouseEnter);
+			this.button_backupfolder.MouseLeave += new System.EventHandler(this.button_backupfolder_MouseLeave);
 			// 
 			// button_bugreport_send
 			// 

@@ -259,82 +259,82 @@ namespace MelteTia
 			SaveLauncherConfig("sound", value ? "1" : "0");
 		}
 
-		private void Button1_MouseDown(object sender, EventArgs e)
+		private void button_easy_MouseDown(object sender, EventArgs e)
 		{
             ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
             button_easy.Image = (Image)rm.GetObject("Easy_p");
 		}
 
-        private void Button1_MouseUp(object sender, EventArgs e)
+        private void button_easy_MouseUp(object sender, EventArgs e)
         {
             ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
             button_easy.Image = (Image)rm.GetObject("Easy_h");
             ExcelRename(1);
         }
 
-		private void Button1_MouseLeave(object sender, EventArgs e)
+		private void button_easy_MouseLeave(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
             button_easy.Image = (Image)rm.GetObject("Easy_n");
 		}
 
-		private void Button1_MouseEnter(object sender, EventArgs e)
+		private void button_easy_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
             button_easy.Image = (Image)rm.GetObject("Easy_h");
 		}
 
-		private void Button2_MouseDown(object sender, EventArgs e)
+		private void button_standard_MouseDown(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_standard.Image = (Image)rm.GetObject("Standard_p");
 		}
 
-		private void Button2_MouseUp(object sender, EventArgs e)
+		private void button_standard_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_standard.Image = (Image)rm.GetObject("Standard_h");
 			ExcelRename(2);
 		}
 
-		private void Button2_MouseLeave(object sender, EventArgs e)
+		private void button_standard_MouseLeave(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_standard.Image = (Image)rm.GetObject("Standard_n");
 		}
 
-		private void Button2_MouseEnter(object sender, EventArgs e)
+		private void button_standard_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_standard.Image = (Image)rm.GetObject("Standard_h");
 		}
 
-		private void Button3_MouseDown(object sender, EventArgs e)
+		private void button_hard_MouseDown(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
             button_hard.Image = (Image)rm.GetObject("Hard_p");
 		}
 
-		private void Button3_MouseUp(object sender, EventArgs e)
+		private void button_hard_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
             button_hard.Image = (Image)rm.GetObject("Hard_h");
 			ExcelRename(3);
 		}
 
-		private void Button3_MouseLeave(object sender, EventArgs e)
+		private void button_hard_MouseLeave(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
             button_hard.Image = (Image)rm.GetObject("Hard_n");
 		}
 
-		private void Button3_MouseEnter(object sender, EventArgs e)
+		private void button_hard_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
             button_hard.Image = (Image)rm.GetObject("Hard_h");
 		}
 
-		private void Button4_MouseDown(object sender, EventArgs e)//MODCONFIG
+		private void button_modconfig_MouseDown(object sender, EventArgs e)//MODCONFIG
 		{
 			if (modconfig == true)
 			{
@@ -368,7 +368,7 @@ namespace MelteTia
 
 		}
 
-		private void Button4_MouseLeave(object sender, EventArgs e)
+		private void button_modconfig_MouseLeave(object sender, EventArgs e)
 		{
 			if (modconfig != true)
 			{
@@ -377,7 +377,7 @@ namespace MelteTia
 			}
 		}
 
-		private void Button4_MouseEnter(object sender, EventArgs e)
+		private void button_modconfig_MouseEnter(object sender, EventArgs e)
 		{
 			if (modconfig != true)
 			{
@@ -386,7 +386,7 @@ namespace MelteTia
 			}
 		}
 
-		private void Button5_MouseDown(object sender, EventArgs e)//GRAPHICS
+		private void button_graphics_MouseDown(object sender, EventArgs e)//GRAPHICS
 		{
 			if (graphics == true)
 			{
@@ -419,7 +419,7 @@ namespace MelteTia
 			}
 		}
 
-		private void Button5_MouseLeave(object sender, EventArgs e)
+		private void button_graphics_MouseLeave(object sender, EventArgs e)
 		{
 			if (graphics != true)
 			{
@@ -428,7 +428,7 @@ namespace MelteTia
 			}
 		}
 
-		private void Button5_MouseEnter(object sender, EventArgs e)
+		private void button_graphics_MouseEnter(object sender, EventArgs e)
 		{
 			if (graphics != true)
 			{
@@ -437,7 +437,7 @@ namespace MelteTia
 			}
 		}
 
-		private void Button6_MouseDown(object sender, EventArgs e)//LAUNCHERCONFIG
+		private void button_launcherconf_MouseDown(object sender, EventArgs e)//LAUNCHERCONFIG
 		{
 			if (launcherconf == true)
 			{
@@ -470,7 +470,7 @@ namespace MelteTia
 			}
 		}
 
-		private void Button6_MouseLeave(object sender, EventArgs e)
+		private void button_launcherconf_MouseLeave(object sender, EventArgs e)
 		{
 			if (launcherconf != true)
 			{
@@ -479,7 +479,7 @@ namespace MelteTia
 			}
 		}
 
-		private void Button6_MouseEnter(object sender, EventArgs e)
+		private void button_launcherconf_MouseEnter(object sender, EventArgs e)
 		{
 			if (launcherconf != true)
 			{
@@ -488,13 +488,13 @@ namespace MelteTia
 			}
 		}
 
-		private void Button7_MouseDown(object sender, EventArgs e) //EXIT BUTTON
+		private void button_exit_MouseDown(object sender, EventArgs e) //EXIT BUTTON
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_exit.Image = (Image)rm.GetObject("EXIT_p");
 		}
 
-		private void Button7_MouseUp(object sender, EventArgs e)
+		private void button_exit_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_exit.Image = (Image)rm.GetObject("EXIT_h");
@@ -502,13 +502,13 @@ namespace MelteTia
 
 		}
 
-		private void Button7_MouseLeave(object sender, EventArgs e)//EXIT BUTTON
+		private void button_exit_MouseLeave(object sender, EventArgs e)//EXIT BUTTON
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_exit.Image = (Image)rm.GetObject("EXIT_n");
 		}
 
-		private void Button7_MouseEnter(object sender, EventArgs e)
+		private void button_exit_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_exit.Image = (Image)rm.GetObject("EXIT_h");
@@ -641,51 +641,51 @@ namespace MelteTia
 			button_knowledge.Image = (Image)rm.GetObject("KnowledgeBase_h");
 		}
 
-		private void Button9_MouseDown(object sender, EventArgs e)//Change main path
+		private void button_changepath_MouseDown(object sender, EventArgs e)//Change main path
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_changepath.Image = (Image)rm.GetObject("Change_Path_p");
 			ShowFolderDialog();
 		}
 
-		private void Button9_MouseUp(object sender, EventArgs e)
+		private void button_changepath_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_changepath.Image = (Image)rm.GetObject("Change_Path_h");
 		}
 
-		private void Button9_MouseLeave(object sender, EventArgs e)//Change main path
+		private void button_changepath_MouseLeave(object sender, EventArgs e)//Change main path
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_changepath.Image = (Image)rm.GetObject("Change_Path_n");
 		}
 
-		private void Button9_MouseEnter(object sender, EventArgs e)
+		private void button_changepath_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_changepath.Image = (Image)rm.GetObject("Change_Path_h");
 		}
 
-		private void Button10_MouseDown(object sender, EventArgs e)//Change backup folder
+		private void button_backupfolder_MouseDown(object sender, EventArgs e)//Change backup folder
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_backupfolder.Image = (Image)rm.GetObject("Buckup_Folder_p");
 		}
 
-		private void Button10_MouseUp(object sender, EventArgs e)
+		private void button_backupfolder_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_backupfolder.Image = (Image)rm.GetObject("Buckup_Folder_h");
 			ShowFolderBackupDialog();
 		}
 
-		private void Button10_MouseLeave(object sender, EventArgs e)//Change backup folder
+		private void button_backupfolder_MouseLeave(object sender, EventArgs e)//Change backup folder
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_backupfolder.Image = (Image)rm.GetObject("Buckup_Folder_n");
 		}
 
-		private void Button10_MouseEnter(object sender, EventArgs e)
+		private void button_backupfolder_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
 			button_backupfolder.Image = (Image)rm.GetObject("Buckup_Folder_h");
