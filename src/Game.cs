@@ -293,7 +293,7 @@ namespace MelteTia
             {
                 for (int i = 0; i < lines.Length; i++)
                 {
-                    string str = MainForm.StringTransform(lines[i]);
+                    string str = MainForm.IniKey(lines[i]);
                     if (str == "excelname")
                     {
                         writer.WriteLine(str + "=" + value.ToString());

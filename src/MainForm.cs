@@ -74,12 +74,12 @@ namespace MelteTia
 			string fullscreen = "", sound = "";
 			foreach (string line in File.ReadAllLines(path + "/LauncherConfig.ini"))
 			{
-				string str = StringTransform(line);
-				if (str == "gamefile") gamefile = StringTransTo(line);
-				if (str == "gamepath") gamepath = StringTransTo(line);
-				if (str == "backpath") backpath = StringTransTo(line);
-				if (str == "fullscreen") fullscreen = StringTransTo(line);
-				if (str == "sound") sound = StringTransTo(line);
+				string str = IniKey(line);
+				if (str == "gamefile") gamefile = IniValue(line);
+				if (str == "gamepath") gamepath = IniValue(line);
+				if (str == "backpath") backpath = IniValue(line);
+				if (str == "fullscreen") fullscreen = IniValue(line);
+				if (str == "sound") sound = IniValue(line);
 			}
 
 			if (backpath == "")
@@ -110,7 +110,7 @@ namespace MelteTia
 			{
 				for (int i = 0; i < lines.Length; i++)
 				{
-					if (StringTransform(lines[i]) == name)
+					if (IniKey(lines[i]) == name)
 					{
 						writer.WriteLine(name + "=" + value);
 					}
@@ -124,14 +124,14 @@ namespace MelteTia
 		}
 
 		//key of an ini line
-		public string StringTransform(string line)
+		public string IniKey(string line)
 		{
 			int index = line.IndexOf('=');
 			return index == -1 ? line : line.Substring(0, index).Trim();
 		}
 
 		//value of an ini line
-		public string StringTransTo(string line)
+		public string IniValue(string line)
 		{
 			int index = line.IndexOf('=');
 			return index == -1 ? "" : line.Substring(index + 1).Trim();

@@ -23,7 +23,7 @@ namespace MelteTia
             {
                 for (int i = 0; i < lines.Length; i++)
                 {
-                    string str = MainForm.StringTransform(lines[i]);
+                    string str = MainForm.IniKey(lines[i]);
                     if (str == "SavePath")
                     {
                         writer.WriteLine(str + "=" + _path);
@@ -44,8 +44,8 @@ namespace MelteTia
                 string currentLine;
                 while ((currentLine = sr.ReadLine()) != null)
                 {
-                    string key = MainForm.StringTransform(currentLine);
-                    string value = MainForm.StringTransTo(currentLine);
+                    string key = MainForm.IniKey(currentLine);
+                    string value = MainForm.IniValue(currentLine);
 
                     if (key == "SavePath")
                     {
@@ -72,7 +72,7 @@ namespace MelteTia
             {
                 for (int i = 0; i < lines.Length; i++)
                 {
-                    string str = MainForm.StringTransform(lines[i]);
+                    string str = MainForm.IniKey(lines[i]);
                     TextBox tb = PlugYTextBoxesContain(str);
                     if (tb != null)
                     {
