@@ -598,7 +598,7 @@ namespace MelteTia
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "MelteTia";
 			this.Load += new System.EventHandler(this.MainForm_Load);
-			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseDown);
+			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseDown);
 			this.WindowBugReport.ResumeLayout(false);
 			this.WindowActiveContests.ResumeLayout(false);
 			this.panel_modconfig.ResumeLayout(false);

@@ -914,7 +914,7 @@ namespace MelteTia
 			TreeViewCheck();
 		}
 
-		private void Form1_MouseDown(object sender, MouseEventArgs e)
+		private void MainForm_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {

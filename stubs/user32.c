@@ -1,6 +1,6 @@
 /*
  * Stand-in for Windows' user32: ReleaseCapture and SendMessage, which the window drag
- * (MainForm.Form1_MouseDown) and MainForm.HideCheckBox call. There is no Win32 window
+ * (MainForm.MainForm_MouseDown) and MainForm.HideCheckBox call. There is no Win32 window
  * here, so they do nothing. Built as libuser32.so beside MelteTia.exe.
  */
 #include <stdint.h>
