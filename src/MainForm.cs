@@ -220,8 +220,11 @@ namespace MelteTia
 		private void OpenKnowledgeBase()
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_modconfig.Image.Dispose();
 			button_modconfig.Image = (Image)rm.GetObject("ModConfig_n");
+			button_graphics.Image.Dispose();
 			button_graphics.Image = (Image)rm.GetObject("Graphics_n");
+			button_launcherconf.Image.Dispose();
 			button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_n");
 			modconfig = false;
 			graphics = false;
@@ -262,12 +265,14 @@ namespace MelteTia
 		private void button_easy_MouseDown(object sender, EventArgs e)
 		{
             ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_easy.Image.Dispose();
             button_easy.Image = (Image)rm.GetObject("Easy_p");
 		}
 
         private void button_easy_MouseUp(object sender, EventArgs e)
         {
             ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_easy.Image.Dispose();
             button_easy.Image = (Image)rm.GetObject("Easy_h");
             ExcelRename(1);
         }
@@ -275,24 +280,28 @@ namespace MelteTia
 		private void button_easy_MouseLeave(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_easy.Image.Dispose();
             button_easy.Image = (Image)rm.GetObject("Easy_n");
 		}
 
 		private void button_easy_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_easy.Image.Dispose();
             button_easy.Image = (Image)rm.GetObject("Easy_h");
 		}
 
 		private void button_standard_MouseDown(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_standard.Image.Dispose();
 			button_standard.Image = (Image)rm.GetObject("Standard_p");
 		}
 
 		private void button_standard_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_standard.Image.Dispose();
 			button_standard.Image = (Image)rm.GetObject("Standard_h");
 			ExcelRename(2);
 		}
@@ -300,24 +309,28 @@ namespace MelteTia
 		private void button_standard_MouseLeave(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_standard.Image.Dispose();
 			button_standard.Image = (Image)rm.GetObject("Standard_n");
 		}
 
 		private void button_standard_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_standard.Image.Dispose();
 			button_standard.Image = (Image)rm.GetObject("Standard_h");
 		}
 
 		private void button_hard_MouseDown(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_hard.Image.Dispose();
             button_hard.Image = (Image)rm.GetObject("Hard_p");
 		}
 
 		private void button_hard_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_hard.Image.Dispose();
             button_hard.Image = (Image)rm.GetObject("Hard_h");
 			ExcelRename(3);
 		}
@@ -325,12 +338,14 @@ namespace MelteTia
 		private void button_hard_MouseLeave(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_hard.Image.Dispose();
             button_hard.Image = (Image)rm.GetObject("Hard_n");
 		}
 
 		private void button_hard_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            button_hard.Image.Dispose();
             button_hard.Image = (Image)rm.GetObject("Hard_h");
 		}
 
@@ -339,6 +354,7 @@ namespace MelteTia
 			if (modconfig == true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_modconfig.Image.Dispose();
 				button_modconfig.Image = (Image)rm.GetObject("ModConfig_h");
 				modconfig = false;
 				graphics = false;
@@ -354,8 +370,11 @@ namespace MelteTia
 			else
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_modconfig.Image.Dispose();
 				button_modconfig.Image = (Image)rm.GetObject("ModConfig_p");
+				button_graphics.Image.Dispose();
 				button_graphics.Image = (Image)rm.GetObject("Graphics_n");
+				button_launcherconf.Image.Dispose();
 				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_n");
 				modconfig = true;
 				graphics = false;
@@ -373,6 +392,7 @@ namespace MelteTia
 			if (modconfig != true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_modconfig.Image.Dispose();
 				button_modconfig.Image = (Image)rm.GetObject("ModConfig_n");
 			}
 		}
@@ -382,6 +402,7 @@ namespace MelteTia
 			if (modconfig != true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_modconfig.Image.Dispose();
 				button_modconfig.Image = (Image)rm.GetObject("ModConfig_h");
 			}
 		}
@@ -391,6 +412,7 @@ namespace MelteTia
 			if (graphics == true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_graphics.Image.Dispose();
 				button_graphics.Image = (Image)rm.GetObject("Graphics_h");
 				modconfig = false;
 				graphics = false;
@@ -406,8 +428,11 @@ namespace MelteTia
 			else
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_graphics.Image.Dispose();
 				button_graphics.Image = (Image)rm.GetObject("Graphics_p");
+				button_modconfig.Image.Dispose();
 				button_modconfig.Image = (Image)rm.GetObject("ModConfig_n");
+				button_launcherconf.Image.Dispose();
 				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_n");
 				modconfig = false;
 				graphics = true;
@@ -424,6 +449,7 @@ namespace MelteTia
 			if (graphics != true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_graphics.Image.Dispose();
 				button_graphics.Image = (Image)rm.GetObject("Graphics_n");
 			}
 		}
@@ -433,6 +459,7 @@ namespace MelteTia
 			if (graphics != true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_graphics.Image.Dispose();
 				button_graphics.Image = (Image)rm.GetObject("Graphics_h");
 			}
 		}
@@ -442,6 +469,7 @@ namespace MelteTia
 			if (launcherconf == true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_launcherconf.Image.Dispose();
 				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_h");
 				modconfig = false;
 				graphics = false;
@@ -457,8 +485,11 @@ namespace MelteTia
 			else
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_launcherconf.Image.Dispose();
 				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_p");
+				button_modconfig.Image.Dispose();
 				button_modconfig.Image = (Image)rm.GetObject("ModConfig_n");
+				button_graphics.Image.Dispose();
 				button_graphics.Image = (Image)rm.GetObject("Graphics_n");
 				modconfig = false;
 				graphics = false;
@@ -475,6 +506,7 @@ namespace MelteTia
 			if (launcherconf != true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_launcherconf.Image.Dispose();
 				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_n");
 			}
 		}
@@ -484,6 +516,7 @@ namespace MelteTia
 			if (launcherconf != true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_launcherconf.Image.Dispose();
 				button_launcherconf.Image = (Image)rm.GetObject("Launcher_settings_h");
 			}
 		}
@@ -491,12 +524,14 @@ namespace MelteTia
 		private void button_exit_MouseDown(object sender, EventArgs e) //EXIT BUTTON
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_exit.Image.Dispose();
 			button_exit.Image = (Image)rm.GetObject("EXIT_p");
 		}
 
 		private void button_exit_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_exit.Image.Dispose();
 			button_exit.Image = (Image)rm.GetObject("EXIT_h");
 			Exit();
 
@@ -505,24 +540,28 @@ namespace MelteTia
 		private void button_exit_MouseLeave(object sender, EventArgs e)//EXIT BUTTON
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_exit.Image.Dispose();
 			button_exit.Image = (Image)rm.GetObject("EXIT_n");
 		}
 
 		private void button_exit_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_exit.Image.Dispose();
 			button_exit.Image = (Image)rm.GetObject("EXIT_h");
 		}
 
 		private void button_bugreport_close_MouseDown(object sender, EventArgs e)//EXIT BUGREPORT BUTTON
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_close.Image.Dispose();
 			button_bugreport_close.Image = (Image)rm.GetObject("btn_cansel_D");
 		}
 
 		private void button_bugreport_close_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_close.Image.Dispose();
 			button_bugreport_close.Image = (Image)rm.GetObject("btn_cansel_H");
 			WindowBugReport.Visible = false;
 		}
@@ -530,42 +569,49 @@ namespace MelteTia
 		private void button_bugreport_close_MouseLeave(object sender, EventArgs e)//EXIT BUGREPORT BUTTON
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_close.Image.Dispose();
 			button_bugreport_close.Image = (Image)rm.GetObject("btn_cansel_N");
 		}
 
 		private void button_bugreport_close_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_close.Image.Dispose();
 			button_bugreport_close.Image = (Image)rm.GetObject("btn_cansel_H");
 		}
 
 		private void button_bugreport_send_MouseDown(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_send.Image.Dispose();
 			button_bugreport_send.Image = (Image)rm.GetObject("btn_send_D");
 		}
 
 		private void button_bugreport_send_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_send.Image.Dispose();
 			button_bugreport_send.Image = (Image)rm.GetObject("btn_send_H");
 		}
 
 		private void button_bugreport_send_MouseLeave(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_send.Image.Dispose();
 			button_bugreport_send.Image = (Image)rm.GetObject("btn_send_N");
 		}
 
 		private void button_bugreport_send_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_bugreport_send.Image.Dispose();
 			button_bugreport_send.Image = (Image)rm.GetObject("btn_send_H");
 		}
 
 		private void btnActiveContests_MouseDown(object sender, EventArgs e)//btnActiveContests
         {
             ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContests.Image.Dispose();
             btnActiveContests.Image = (Image)rm.GetObject("btnActiveContests_p");
 
             OpenActiveContests();
@@ -574,24 +620,28 @@ namespace MelteTia
         private void btnActiveContests_MouseUp(object sender, EventArgs e)
         {
             ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContests.Image.Dispose();
             btnActiveContests.Image = (Image)rm.GetObject("btnActiveContests_a");
         }
 
         private void btnActiveContests_MouseLeave(object sender, EventArgs e)//btnActiveContests
         {
             ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContests.Image.Dispose();
             btnActiveContests.Image = (Image)rm.GetObject("btnActiveContests_n");
         }
 
         private void btnActiveContests_MouseEnter(object sender, EventArgs e)
         {
             ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContests.Image.Dispose();
             btnActiveContests.Image = (Image)rm.GetObject("btnActiveContests_a");
         }
 
         private void btnActiveContestsClose_MouseDown(object sender, EventArgs e)
         {
             ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContestsClose.Image.Dispose();
             btnActiveContestsClose.Image = (Image)rm.GetObject("btn_cansel_D");
 
             CloseActiveContests();
@@ -600,6 +650,7 @@ namespace MelteTia
         private void btnActiveContestsClose_MouseUp(object sender, EventArgs e)
         {
             ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContestsClose.Image.Dispose();
             btnActiveContestsClose.Image = (Image)rm.GetObject("btn_cansel_H");
             CloseActiveContests();
         }
@@ -607,18 +658,21 @@ namespace MelteTia
         private void btnActiveContestsClose_MouseLeave(object sender, EventArgs e)
         {
             ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContestsClose.Image.Dispose();
             btnActiveContestsClose.Image = (Image)rm.GetObject("btn_cansel_N");
         }
 
         private void btnActiveContestsClose_MouseEnter(object sender, EventArgs e)
         {
             ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+            btnActiveContestsClose.Image.Dispose();
             btnActiveContestsClose.Image = (Image)rm.GetObject("btn_cansel_H");
         }
 
 		private void button_knowledge_MouseDown(object sender, EventArgs e)//knowledge
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_knowledge.Image.Dispose();
 			button_knowledge.Image = (Image)rm.GetObject("KnowledgeBase_p");
 			OpenKnowledgeBase();
 		}
@@ -626,24 +680,28 @@ namespace MelteTia
 		private void button_knowledge_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_knowledge.Image.Dispose();
 			button_knowledge.Image = (Image)rm.GetObject("KnowledgeBase_h");
 		}
 
 		private void button_knowledge_MouseLeave(object sender, EventArgs e)//knowledge
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_knowledge.Image.Dispose();
 			button_knowledge.Image = (Image)rm.GetObject("KnowledgeBase_n");
 		}
 
 		private void button_knowledge_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_knowledge.Image.Dispose();
 			button_knowledge.Image = (Image)rm.GetObject("KnowledgeBase_h");
 		}
 
 		private void button_changepath_MouseDown(object sender, EventArgs e)//Change main path
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_changepath.Image.Dispose();
 			button_changepath.Image = (Image)rm.GetObject("Change_Path_p");
 			ShowFolderDialog();
 		}
@@ -651,30 +709,35 @@ namespace MelteTia
 		private void button_changepath_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_changepath.Image.Dispose();
 			button_changepath.Image = (Image)rm.GetObject("Change_Path_h");
 		}
 
 		private void button_changepath_MouseLeave(object sender, EventArgs e)//Change main path
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_changepath.Image.Dispose();
 			button_changepath.Image = (Image)rm.GetObject("Change_Path_n");
 		}
 
 		private void button_changepath_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_changepath.Image.Dispose();
 			button_changepath.Image = (Image)rm.GetObject("Change_Path_h");
 		}
 
 		private void button_backupfolder_MouseDown(object sender, EventArgs e)//Change backup folder
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_backupfolder.Image.Dispose();
 			button_backupfolder.Image = (Image)rm.GetObject("Buckup_Folder_p");
 		}
 
 		private void button_backupfolder_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_backupfolder.Image.Dispose();
 			button_backupfolder.Image = (Image)rm.GetObject("Buckup_Folder_h");
 			ShowFolderBackupDialog();
 		}
@@ -682,12 +745,14 @@ namespace MelteTia
 		private void button_backupfolder_MouseLeave(object sender, EventArgs e)//Change backup folder
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_backupfolder.Image.Dispose();
 			button_backupfolder.Image = (Image)rm.GetObject("Buckup_Folder_n");
 		}
 
 		private void button_backupfolder_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_backupfolder.Image.Dispose();
 			button_backupfolder.Image = (Image)rm.GetObject("Buckup_Folder_h");
 		}
 
@@ -696,6 +761,7 @@ namespace MelteTia
 			if (gamble == true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_gamble.Image.Dispose();
 				button_gamble.Image = (Image)rm.GetObject("Gamble_Filter_h");
 				gamble = false;
 				plugy = false;
@@ -705,8 +771,11 @@ namespace MelteTia
 			else
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_gamble.Image.Dispose();
 				button_gamble.Image = (Image)rm.GetObject("Gamble_Filter_p");
+				button_plugyset.Image.Dispose();
 				button_plugyset.Image = (Image)rm.GetObject("Pugy_Settings_n");
+				button_savefiles.Image.Dispose();
 				button_savefiles.Image = (Image)rm.GetObject("SaveFilesPath_n");
 				gamble = true;
 				plugy = false;
@@ -721,6 +790,7 @@ namespace MelteTia
 			if (gamble == false)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_gamble.Image.Dispose();
 				button_gamble.Image = (Image)rm.GetObject("Gamble_Filter_n");
 			}
 		}
@@ -730,6 +800,7 @@ namespace MelteTia
 			if (gamble == false)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_gamble.Image.Dispose();
 				button_gamble.Image = (Image)rm.GetObject("Gamble_Filter_h");
 			}
 		}
@@ -739,6 +810,7 @@ namespace MelteTia
 			if (plugy == true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_plugyset.Image.Dispose();
 				button_plugyset.Image = (Image)rm.GetObject("Pugy_Settings_h");
 				gamble = false;
 				plugy = false;
@@ -748,8 +820,11 @@ namespace MelteTia
 			else
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_plugyset.Image.Dispose();
 				button_plugyset.Image = (Image)rm.GetObject("Pugy_Settings_p");
+				button_gamble.Image.Dispose();
 				button_gamble.Image = (Image)rm.GetObject("Gamble_Filter_n");
+				button_savefiles.Image.Dispose();
 				button_savefiles.Image = (Image)rm.GetObject("SaveFilesPath_n");
 				gamble = false;
 				plugy = true;
@@ -763,6 +838,7 @@ namespace MelteTia
 			if (plugy == false)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_plugyset.Image.Dispose();
 				button_plugyset.Image = (Image)rm.GetObject("Pugy_Settings_n");
 			}
 		}
@@ -772,6 +848,7 @@ namespace MelteTia
 			if (plugy == false)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_plugyset.Image.Dispose();
 				button_plugyset.Image = (Image)rm.GetObject("Pugy_Settings_h");
 			}
 		}
@@ -779,12 +856,14 @@ namespace MelteTia
 		private void ButtonFilesPath_MouseDown(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_savefiles.Image.Dispose();
 			button_savefiles.Image = (Image)rm.GetObject("SaveFilesPath_p");
 		}
 
 		private void ButtonFilesPath_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_savefiles.Image.Dispose();
 			button_savefiles.Image = (Image)rm.GetObject("SaveFilesPath_h");
 			ShowFolderSavePathDialog();
 		}
@@ -792,24 +871,28 @@ namespace MelteTia
 		private void ButtonFilesPath_MouseLeave(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_savefiles.Image.Dispose();
 			button_savefiles.Image = (Image)rm.GetObject("SaveFilesPath_n");
 		}
 
 		private void ButtonFilesPath_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			button_savefiles.Image.Dispose();
 			button_savefiles.Image = (Image)rm.GetObject("SaveFilesPath_h");
 		}
 
 		private void LoadPlugyDefaults_MouseDown(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			LoadPlugyDefaults_button.Image.Dispose();
 			LoadPlugyDefaults_button.Image = (Image)rm.GetObject("LoadPlugyDefaults_p");
 		}
 
 		private void LoadPlugyDefaults_MouseUp(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			LoadPlugyDefaults_button.Image.Dispose();
 			LoadPlugyDefaults_button.Image = (Image)rm.GetObject("LoadPlugyDefaults_h");
 			PlugY.PlugyLoadDef();
 		}
@@ -817,12 +900,14 @@ namespace MelteTia
 		private void LoadPlugyDefaults_MouseLeave(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			LoadPlugyDefaults_button.Image.Dispose();
 			LoadPlugyDefaults_button.Image = (Image)rm.GetObject("LoadPlugyDefaults_n");
 		}
 
 		private void LoadPlugyDefaults_MouseEnter(object sender, EventArgs e)
 		{
 			ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+			LoadPlugyDefaults_button.Image.Dispose();
 			LoadPlugyDefaults_button.Image = (Image)rm.GetObject("LoadPlugyDefaults_h");
 		}
 
@@ -843,6 +928,7 @@ namespace MelteTia
 			if (extgamble == true)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_extgamblefilter.Image.Dispose();
 				button_extgamblefilter.Image = (Image)rm.GetObject("Extgamblefilter_h");
 				extgamble = false;
 				panelextgamble.Visible = false;
@@ -852,6 +938,7 @@ namespace MelteTia
 			else
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_extgamblefilter.Image.Dispose();
 				button_extgamblefilter.Image = (Image)rm.GetObject("Extgamblefilter_p");
 				extgamble = true;
 				panelextgamble.Visible = true;
@@ -872,6 +959,7 @@ namespace MelteTia
 			if (extgamble == false)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_extgamblefilter.Image.Dispose();
 				button_extgamblefilter.Image = (Image)rm.GetObject("Extgamblefilter_n");
 			}
 		}
@@ -881,6 +969,7 @@ namespace MelteTia
 			if (extgamble == false)
 			{
 				ResourceManager rm = new ResourceManager(@"MelteTia.Properties.Resources", Assembly.GetExecutingAssembly());
+				button_extgamblefilter.Image.Dispose();
 				button_extgamblefilter.Image = (Image)rm.GetObject("Extgamblefilter_h");
 			}
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -221,8 +222,10 @@ public class LauncherTests : IDisposable
     {
         Config("0", "1");
         Start();
+        Image shown = Find<Button>("button_modconfig").Image;
         Press("button_modconfig");
         Assert.True(Find<Panel>("panel_modconfig").Visible);
+        Assert.Throws<ArgumentException>(() => shown.Width);
         Press("button_graphics");
         Assert.False(Find<Panel>("panel_modconfig").Visible);
         Assert.True(Find<Panel>("panel_graphics").Visible);
